@@ -1,0 +1,33 @@
+namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.XMLDataLayer {
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wscf", "0.7.6319.1")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.tornetec.de/ExpSWCfgFile/FlexRay", TypeName="ADDITIONALCONTROLLERINFORMATIONTYPECONTROLLERREF")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.ComponentModel.TypeConverterAttribute(typeof(System.ComponentModel.ExpandableObjectConverter))]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    public class ADDITIONALCONTROLLERINFORMATIONTYPECONTROLLERREF {
+        
+        private string iDREFField;
+        
+        public ADDITIONALCONTROLLERINFORMATIONTYPECONTROLLERREF() {
+        }
+        
+        public ADDITIONALCONTROLLERINFORMATIONTYPECONTROLLERREF(string iDREF) {
+            this.iDREFField = iDREF;
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute("ID-REF", DataType="IDREF")]
+        public string IDREF {
+            get {
+                return this.iDREFField;
+            }
+            set {
+                if ((this.iDREFField != value)) {
+                    this.iDREFField = value;
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,33 @@
+namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.XMLDataLayer {
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wscf", "0.7.6319.1")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.tornetec.de/ExpSWCfgFile/FlexRay", TypeName="ADDITIONALPDUINFORMATIONTYPEABSOLUTELYSCHEDULEDTIMINGREF")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.ComponentModel.TypeConverterAttribute(typeof(System.ComponentModel.ExpandableObjectConverter))]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    public class ADDITIONALPDUINFORMATIONTYPEABSOLUTELYSCHEDULEDTIMINGREF {
+        
+        private string iDREFField;
+        
+        public ADDITIONALPDUINFORMATIONTYPEABSOLUTELYSCHEDULEDTIMINGREF() {
+        }
+        
+        public ADDITIONALPDUINFORMATIONTYPEABSOLUTELYSCHEDULEDTIMINGREF(string iDREF) {
+            this.iDREFField = iDREF;
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute("ID-REF", DataType="IDREF")]
+        public string IDREF {
+            get {
+                return this.iDREFField;
+            }
+            set {
+                if ((this.iDREFField != value)) {
+                    this.iDREFField = value;
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,37 @@
+namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.XMLDataLayer {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wscf", "0.7.6319.1")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.tornetec.de/ExpSWCfgFile", TypeName="EXTERNALFRAMETRIGGERINGREF")]
+    [System.ComponentModel.TypeConverterAttribute(typeof(System.ComponentModel.ExpandableObjectConverter))]
+    public class EXTERNALFRAMETRIGGERINGREF {
+        
+        private string iDREF;
+        
+        /// <remarks/>
+        public EXTERNALFRAMETRIGGERINGREF() {
+        }
+        
+        public EXTERNALFRAMETRIGGERINGREF(string iDREF) {
+            this.iDREF = iDREF;
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute("ID-REF", DataType="IDREF")]
+        public string IDREF {
+            get {
+                return this.iDREF;
+            }
+            set {
+                if ((this.iDREF != value)) {
+                    this.iDREF = value;
+                }
+            }
+        }
+    }
+}

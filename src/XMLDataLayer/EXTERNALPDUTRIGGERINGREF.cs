@@ -1,0 +1,41 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.XMLDataLayer
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wscf", "0.7.6319.1")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.tornetec.de/ExpSWCfgFile", TypeName="EXTERNALPDUTRIGGERINGREF")]
+    [System.ComponentModel.TypeConverterAttribute(typeof(System.ComponentModel.ExpandableObjectConverter))]
+    public class EXTERNALPDUTRIGGERINGREF {
+        
+        private string iDREFField;
+        
+        /// <remarks/>
+        public EXTERNALPDUTRIGGERINGREF() {
+        }
+        
+        public EXTERNALPDUTRIGGERINGREF(string iDREF) {
+            this.iDREFField = iDREF;
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute("ID-REF", DataType="IDREF")]
+        public string IDREF {
+            get {
+                return this.iDREFField;
+            }
+            set {
+                if (this.iDREFField != value) {
+                    this.iDREFField = value;
+                }
+            }
+        }
+    }
+}

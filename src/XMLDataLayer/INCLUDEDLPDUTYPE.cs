@@ -1,0 +1,17 @@
+namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.XMLDataLayer {
+    using System.Xml.Serialization;
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wscf", "0.7.6319.1")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="INCLUDED-LPDU-TYPE", Namespace="http://www.tornetec.de/ExpSWCfgFile")]
+    [System.Xml.Serialization.XmlRootAttribute("INCLUDED-LPDU-TYPE", Namespace="http://www.tornetec.de/ExpSWCfgFile", IsNullable=true, ElementName="INCLUDEDLPDUTYPE")]
+    public class INCLUDEDLPDUTYPE {
+        
+        /// <remarks/>
+        public INCLUDEDLPDUTYPE() {
+        }
+    }
+}

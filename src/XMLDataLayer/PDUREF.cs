@@ -1,0 +1,33 @@
+namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.XMLDataLayer {
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wscf", "0.7.6319.1")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.tornetec.de/ExpSWCfgFile", TypeName="PDUREF")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.ComponentModel.TypeConverterAttribute(typeof(System.ComponentModel.ExpandableObjectConverter))]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    public class PDUREF {
+        
+        private string iDREFField;
+        
+        public PDUREF() {
+        }
+        
+        public PDUREF(string iDREF) {
+            this.iDREFField = iDREF;
+        }
+        
+        [System.Xml.Serialization.XmlAttributeAttribute("ID-REF", DataType="IDREF")]
+        public string IDREF {
+            get {
+                return this.iDREFField;
+            }
+            set {
+                if ((this.iDREFField != value)) {
+                    this.iDREFField = value;
+                }
+            }
+        }
+    }
+}
