@@ -11,7 +11,6 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition
     using ECU = torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.ECUs;
     using Signal = torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.Signals;
     using PDU = torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.PDUs;
-    using Channels = torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.Channels;
     using TorneTec.Hbc.Data;
     using torneTec.FlexRayMM.FlexRayDataModel.Interfaces;
     using torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.Common;
@@ -19,8 +18,6 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition
     using torneTec.FlexRayMM.TrcFileGenerator.Interfaces;
     using torneTec.Bus.Common.BusDataAccessSupporterBase.Interfaces;
     using torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.Interfaces;
-    using torneTec.Common.Foundation.BasicDataStructureInterfaces;
-    using torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.Interfaces;
     using torneTec.FlexRayMM.AbstractGenerator.CommonHelpers;
 
     /// <summary>

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Globalization;
-using DataTransfer;
 using TorneTec.Hbc.Data;
 using torneTec.Bus.Common.BusDataAccessSupporter.Interfaces.FlexRayDataModel;
 using torneTec.FlexRayMM.AbstractGenerator.CommonHelpers;

@@ -1,6 +1,6 @@
 namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.Codings
 {
-    using ExpSwCfgFileGenerator.Internal.Interfaces;
+    using torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.Interfaces;
 
     /// <summary>
     /// Specifies the available internal codings.

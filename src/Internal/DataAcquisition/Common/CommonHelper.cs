@@ -2,7 +2,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.Comm
 
     internal static class CommonHelper {
         
-        internal static bool CollectionIsNotNullOrEmpty<T>(System.Collections.Generic.ICollection<T> list) where T : class {
+        internal static bool CollectionIsNotNullOrEmpty<T>(this System.Collections.Generic.ICollection<T> list) where T : class {
             return ((list != null) 
                         && (list.Count > 0));
         }
@@ -44,7 +44,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.Comm
             return default(T);
         }
         
-        internal static T ConvertTo<T>(object value) {
+        internal static T ConvertTo<T>(this object value) {
             // Conversion uses en-US formatting, so "1.5" parses as one and a half whatever the
             // machine culture.
             System.IFormatProvider converter = System.Globalization.CultureInfo.GetCultureInfo("en-US");
@@ -62,7 +62,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.Comm
             return ((T)(System.Convert.ChangeType(value, conversionType, converter)));
         }
 
-        internal static void InsertIfNotNull<T>(System.Collections.Generic.ICollection<T> collection, T valueToInsert) where T : class {
+        internal static void InsertIfNotNull<T>(this System.Collections.Generic.ICollection<T> collection, T valueToInsert) where T : class {
             // Keeps the collection free of null and of duplicates by Equals.
             if (((valueToInsert != null) 
                         && (!collection.Contains(valueToInsert) == true))) {

@@ -497,7 +497,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.PDUs
 
             // Any timing type other than STATIC is written as DYNAMIC.
             info.TIMINGTYPE = timingType.Equals(ETimingType.STATIC)
-                                  ? ADDITIONALPDUINFORMATIONTYPETIMINGTYPE.ABSOLUTELYSCHEDULED
+                                  ? ADDITIONALPDUINFORMATIONTYPETIMINGTYPE.STATIC
                                   : ADDITIONALPDUINFORMATIONTYPETIMINGTYPE.DYNAMIC;
 
             return info;

@@ -4,12 +4,10 @@ using torneTec.FlexRayMM.AbstractGenerator.Interfaces;
 using torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.Common;
 using torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.Interfaces;
 using torneTec.FlexRayMM.ExpSwCfgFileGenerator.XMLDataLayer;
-using torneTec.Bus.Common.BusDataAccessSupporter.Interfaces.Common;
 using TorneTec.Hbc.Data;
 using torneTec.Bus.Common.BusDataAccessSupporter.Interfaces.FlexRayDataModel;
 using torneTec.FlexRayMM.FlexRayDataModel.Interfaces;
 using System.Linq;
-using torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataHandling;
 using System;
 
 namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.PDUs {
@@ -79,7 +77,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.PDUs
 
       // Any language other than German falls back to the English description.
       switch (lang) {
-      case ELanguage.de_DE: {
+      case ELanguage.DE: {
         return CommonDMChecker.GetParameterValue(ecuFrame, kMatrixFrameDataIfc.DescriptionDe);
       }
       default: {
@@ -95,7 +93,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.PDUs
 
       // Any language other than German falls back to the English long name.
       switch (lang) {
-      case ELanguage.de_DE: {
+      case ELanguage.DE: {
         return CommonDMChecker.GetParameterValue(ecuFrame, kMatrixFrameDataIfc.LongNameDe);
       }
       default: {

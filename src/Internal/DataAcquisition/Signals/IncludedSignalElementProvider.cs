@@ -205,7 +205,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.Sign
                         case ETrcElementType.ETSourceSwitch:
                             // Alive-counter signals need a 2-bit source switch, all others a 1-bit
                             // one.
-                            result.SOURCESWITCH = trcEntryFactory.CreateTrcEntry(trcVariable, isACSignal ? EInternalCoding.CODING_COMPU_2BITS : EInternalCoding.CODING_COMPU_1BIT);
+                            result.SOURCESWITCH = trcEntryFactory.CreateTrcEntry(trcVariable, isACSignal ? EInternalCoding.CODING_SOURCE_SWITCH_SIGNAL_2 : EInternalCoding.CODING_SOURCE_SWITCH_SIGNAL_1);
                             break;
                         default:
                             break;
