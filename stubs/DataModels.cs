@@ -69,6 +69,12 @@ namespace TorneTec.Hbc.Data
             child.Parents.Add(parent);
         }
 
+        public void Unlink(ModelObject parent, ModelObject child)
+        {
+            parent.Children.Remove(child);
+            child.Parents.Remove(parent);
+        }
+
         public void Refer(ModelObject from, string name, ModelObject to)
         {
             if (!from.References.TryGetValue(name, out var targets))

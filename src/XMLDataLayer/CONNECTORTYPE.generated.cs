@@ -10,7 +10,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.XMLDataLayer {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.ComponentModel.TypeConverterAttribute(typeof(System.ComponentModel.ExpandableObjectConverter))]
-    [System.Xml.Serialization.XmlTypeAttribute(TypeName="CONNECTOR-TYPE", Namespace="http://www.vendor.example/ExpSWCfgFile")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="CONNECTOR-TYPE", Namespace="http://www.tornetec.de/ExpSWCfgFile")]
     public class CONNECTORTYPE {
         
         private CHANNELREF cHANNELREF;

@@ -8,7 +8,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.XMLDataLayer
 {
     [GeneratedCodeAttribute("wscf", "0.7.6319.1")]
     [SerializableAttribute()]
-    [XmlTypeAttribute(AnonymousType=true, Namespace="http://www.vendor.example/commonDataTypeObjects", TypeName="SCALECONSTRTYPESCALECONSTRVALIDITY")]
+    [XmlTypeAttribute(AnonymousType=true, Namespace="http://www.tornetec.de/commonDataTypeObjects", TypeName="SCALECONSTRTYPESCALECONSTRVALIDITY")]
     public enum SCALECONSTRTYPESCALECONSTRVALIDITY {
         
         [XmlEnumAttribute("VALID")]
@@ -32,8 +32,8 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.XMLDataLayer
 
     [GeneratedCodeAttribute("wscf", "0.7.6319.1")]
     [SerializableAttribute()]
-    [XmlTypeAttribute(TypeName="PROTOCOL-TYPE", Namespace="http://www.vendor.example/ExpSWCfgFile/FlexRay")]
-    [XmlRootAttribute("PROTOCOL-TYPE", Namespace="http://www.vendor.example/ExpSWCfgFile/FlexRay", IsNullable=false,ElementName="PROTOCOLTYPE")]
+    [XmlTypeAttribute(TypeName="PROTOCOL-TYPE", Namespace="http://www.tornetec.de/ExpSWCfgFile/FlexRay")]
+    [XmlRootAttribute("PROTOCOL-TYPE", Namespace="http://www.tornetec.de/ExpSWCfgFile/FlexRay", IsNullable=false,ElementName="PROTOCOLTYPE")]
     public enum PROTOCOLTYPE {
 
         [XmlEnumAttribute("FlexRay")]
@@ -42,7 +42,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.XMLDataLayer
 
     [GeneratedCodeAttribute("wscf", "0.7.6319.1")]
     [SerializableAttribute()]
-    [XmlTypeAttribute(TypeName="TRC-DATA-TYPE-TYPE", Namespace="http://www.vendor.example/commonDataTypeObjects")]
+    [XmlTypeAttribute(TypeName="TRC-DATA-TYPE-TYPE", Namespace="http://www.tornetec.de/commonDataTypeObjects")]
     public enum TRCDATATYPETYPE {
         
         [XmlEnumAttribute("A_UINT8")]
@@ -78,7 +78,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.XMLDataLayer
 
     [GeneratedCodeAttribute("wscf", "0.7.6319.1")]
     [SerializableAttribute()]
-    [XmlTypeAttribute(AnonymousType=true, Namespace="http://www.vendor.example/commonDataTypeObjects", TypeName="PHYSICALTYPEBASEDATATYPE")]
+    [XmlTypeAttribute(AnonymousType=true, Namespace="http://www.tornetec.de/commonDataTypeObjects", TypeName="PHYSICALTYPEBASEDATATYPE")]
     public enum PHYSICALTYPEBASEDATATYPE {
 
         [XmlEnumAttribute("A_UINT8")]

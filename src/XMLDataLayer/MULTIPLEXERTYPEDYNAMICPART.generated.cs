@@ -10,7 +10,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.XMLDataLayer {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.ComponentModel.TypeConverterAttribute(typeof(System.ComponentModel.ExpandableObjectConverter))]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.vendor.example/ExpSWCfgFile", TypeName="MULTIPLEXERTYPEDYNAMICPART")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.tornetec.de/ExpSWCfgFile", TypeName="MULTIPLEXERTYPEDYNAMICPART")]
     public class MULTIPLEXERTYPEDYNAMICPART {
         
         private System.Collections.Generic.List<MULTIPLEXERTYPEDYNAMICPARTSWITCHEDPDUINSTANCE> sWITCHEDPDUINSTANCES;
