@@ -50,15 +50,17 @@ namespace Example
             TxGroup = TraceController.Add(new TrcElement("Tx", ETrcElementType.TX_PDU_GROUP));
             Receive = TraceController.Add(new TrcElement("Rx", ETrcElementType.Receive));
 
-            TrcElement sentPdu = AddFrame(TxGroup, "TxFrame", "VehicleSpeed", true, 5);
+            TrcElement sentPdu = AddTracePdu(TxGroup, "TxFrame", 5);
+            AddSignal(sentPdu, "VehicleSpeed", true, AddFrame("TxFrame", true));
             TrcElement crcGroup = sentPdu.Add(new TrcGroup("CRC", ETrcElementType.CRC_GROUP));
             AddVariable(crcGroup, ETrcElementType.CRC_ENABLE, "TxFrame/CRC/Enable", EVariableType.eVT_U32);
             AddVariable(crcGroup, ETrcElementType.CRC_ALG, "TxFrame/CRC/Algorithm", EVariableType.eVT_U32);
 
-            TrcElement receivedPdu = AddFrame(Receive, "RxFrame", "EngineSpeed", false, 7);
+            TrcElement receivedPdu = AddTracePdu(Receive, "RxFrame", 7);
+            TrcElement receivedSignal = AddSignal(receivedPdu, "EngineSpeed", false, AddFrame("RxFrame", false));
+            AddVariable(receivedSignal, ETrcElementType.ETStatus, "RxFrame/EngineSpeed/Status", EVariableType.eVT_U32);
             TrcElement statusGroup = receivedPdu.Add(new TrcGroup("Status", ETrcElementType.STATUS_GROUP));
             AddVariable(statusGroup, ETrcElementType.STATUS_ERROR, "RxFrame/Status/Error", EVariableType.eVT_U32);
-            AddVariable((TrcElement)receivedPdu.GetDescendants(ETrcElementType.SIGNAL_INSTANCE)[0], ETrcElementType.ETStatus, "RxFrame/EngineSpeed/Status", EVariableType.eVT_U32);
         }
 
         public DataModel BusCfg { get; } = new DataModel();
@@ -88,36 +90,22 @@ namespace Example
             new List<ITrcDataStructure> { new TrcDataStructure(ETrcDataStructureType.FOR, TraceRoot) };
 
         /// <summary>
-        /// Adds a frame on channel A that carries one signal with its coding: the matrix frame, signal,
-        /// coding and signal instance, their bus-configuration counterparts on the HIL port, and the
-        /// trace PDU (with the signal instance and its value variables) under the given trace element.
+        /// Adds a frame of the matrix and its bus-configuration counterpart on the HIL port that sends or
+        /// receives it; returns the matrix frame.
         /// </summary>
-        public TrcElement AddFrame(TrcElement traceParent, string frame, string signal, bool sent, int slotId)
+        public ModelObject AddFrame(string frame, bool sent)
         {
             ModelObject matrixFrame = KMatrix.Add("Frame", frame, "FibexId", frame, "ShortName", frame, "PayloadLength", 8u,
                 "FrameContentType", EFrameContentType.APPLICATION, "DescriptionDe", frame + " Rahmen", "DescriptionEn", frame + " frame");
-            ModelObject matrixSignal = KMatrix.Add("Signal", signal, "FibexId", signal, "ShortName", signal,
-                "DescriptionDe", signal + " Signal (de)", "DescriptionEn", signal + " signal");
-            ModelObject coding = AddCoding(signal + "Coding");
-            ModelObject matrixInstance = KMatrix.Add("SignalInstance", signal + "Inst", "FibexId", signal + "Inst");
-            KMatrix.Link(matrixSignal, coding);
-            KMatrix.Link(matrixSignal, matrixInstance);
-            KMatrix.Link(matrixFrame, matrixInstance);
-            KMatrix.Link(sent ? HilTxPort : GatewayTxPort, matrixInstance);
-            KMatrix.Link(sent ? GatewayRxPort : HilRxPort, matrixInstance);
-
-            ModelObject port = sent ? TxPort : RxPort;
             ModelObject hilFrame = BusCfg.Add("Frame", frame + "A");
-            BusCfg.Link(port, hilFrame);
+            BusCfg.Link(sent ? TxPort : RxPort, hilFrame);
             BusCfg.Refer(hilFrame, "ECUFrameRef", matrixFrame);
-            ModelObject hilSignal = BusCfg.Add("Signal", signal, "ShortName", signal,
-                "CodedDefaultValue", 0, "PhysicalDefaultValue", 0.0, "CodedInitialValue", 150, "PhysicalInitialValue", 1.5);
-            BusCfg.Refer(hilSignal, "ECUSignalRef", matrixSignal);
-            ModelObject hilInstance = BusCfg.Add("SignalInstance", signal + "InstA");
-            BusCfg.Link(hilSignal, hilInstance);
-            BusCfg.Link(port, hilInstance);
-            BusCfg.Refer(hilInstance, "ECUSignalInstanceRef", matrixInstance);
+            return matrixFrame;
+        }
 
+        /// <summary>Adds the trace PDU of a frame, statically scheduled in cycle 0 of every cycle.</summary>
+        public static TrcElement AddTracePdu(TrcElement traceParent, string frame, int slotId)
+        {
             TrcElement pdu = traceParent.Add(new TrcElement(frame, ETrcElementType.PDU));
             pdu.ExternalParameters["fibexId"] = frame;
             pdu.ExternalParameters["controllerRef"] = "CC1";
@@ -127,14 +115,45 @@ namespace Example
             pdu.ExternalParameters["baseCycle"] = 0;
             pdu.ExternalParameters["cycleRepetition"] = 1;
             pdu.ExternalParameters["slotId"] = slotId;
-            TrcElement traceSignal = pdu.Add(new TrcElement(signal, ETrcElementType.SIGNAL_INSTANCE));
-            traceSignal.ExternalParameters["pduRef"] = frame;
+            return pdu;
+        }
+
+        /// <summary>
+        /// Adds a signal with its coding and one instance in the given matrix frames (the first one is the
+        /// trace signal's pduRef), the instance's bus-configuration counterpart on the HIL port, and the
+        /// trace signal instance with its value variables under the trace PDU.
+        /// </summary>
+        public TrcElement AddSignal(TrcElement tracePdu, string signal, bool sent, params ModelObject[] matrixFrames)
+        {
+            ModelObject matrixSignal = KMatrix.Add("Signal", signal, "FibexId", signal, "ShortName", signal,
+                "DescriptionDe", signal + " Signal (de)", "DescriptionEn", signal + " signal");
+            ModelObject coding = AddCoding(signal + "Coding");
+            ModelObject matrixInstance = KMatrix.Add("SignalInstance", signal + "Inst", "FibexId", signal + "Inst");
+            KMatrix.Link(matrixSignal, coding);
+            KMatrix.Link(matrixSignal, matrixInstance);
+            foreach (ModelObject matrixFrame in matrixFrames)
+            {
+                KMatrix.Link(matrixFrame, matrixInstance);
+            }
+            KMatrix.Link(sent ? HilTxPort : GatewayTxPort, matrixInstance);
+            KMatrix.Link(sent ? GatewayRxPort : HilRxPort, matrixInstance);
+
+            ModelObject hilSignal = BusCfg.Add("Signal", signal, "ShortName", signal,
+                "CodedDefaultValue", 0, "PhysicalDefaultValue", 0.0, "CodedInitialValue", 150, "PhysicalInitialValue", 1.5);
+            BusCfg.Refer(hilSignal, "ECUSignalRef", matrixSignal);
+            ModelObject hilInstance = BusCfg.Add("SignalInstance", signal + "InstA");
+            BusCfg.Link(hilSignal, hilInstance);
+            BusCfg.Link(sent ? TxPort : RxPort, hilInstance);
+            BusCfg.Refer(hilInstance, "ECUSignalInstanceRef", matrixInstance);
+
+            TrcElement traceSignal = tracePdu.Add(new TrcElement(signal, ETrcElementType.SIGNAL_INSTANCE));
+            traceSignal.ExternalParameters["pduRef"] = matrixFrames[0].Id;
             traceSignal.ExternalParameters["isSended"] = sent;
             traceSignal.ExternalParameters["ecuCodingRef"] = coding.Id;
             traceSignal.ExternalParameters["hilSignalInstance"] = hilInstance;
-            AddVariable(traceSignal, ETrcElementType.ETRawValue, frame + "/" + signal + "/Value", EVariableType.eVT_U16);
-            AddVariable(traceSignal, ETrcElementType.ETPhysicalValue, frame + "/" + signal + "/PhysicalValue", EVariableType.eVT_F64);
-            return pdu;
+            AddVariable(traceSignal, ETrcElementType.ETRawValue, tracePdu.Name + "/" + signal + "/Value", EVariableType.eVT_U16);
+            AddVariable(traceSignal, ETrcElementType.ETPhysicalValue, tracePdu.Name + "/" + signal + "/PhysicalValue", EVariableType.eVT_F64);
+            return traceSignal;
         }
 
         /// <summary>A linear 16-bit coding, 0.01 km/h per bit, with an invalid value.</summary>

@@ -130,7 +130,8 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.ECUs
         #region ElementRefProperties
 
         /// <summary>
-        /// Returned unescaped because Id escapes the whole string once at the end.
+        /// Both internal refs are returned unescaped, so they compare equal to the raw ids they were
+        /// made from; Id and the external refs escape once at the end.
         /// </summary>
         internal string ChannelRefInternal
         {
@@ -143,7 +144,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.ECUs
         {
             get
             {
-                return CommonHelper.ReplaceInvalidChars(this.controllerRef);
+                return this.controllerRef;
             }
         }
 
@@ -158,7 +159,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.ECUs
 
         internal string ControllerRefExternal
         {
-            get { return this.ControllerRefInternal + GlobalIdManager.ConfigIdAsPostfix; }
+            get { return CommonHelper.ReplaceInvalidChars(this.ControllerRefInternal + GlobalIdManager.ConfigIdAsPostfix); }
         }
 
         #endregion
