@@ -16,8 +16,8 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.Comm
     {        
         /// <summary>
         /// Returns true as soon as one port reached from the element passes
-        /// PortIsConfiguredForGeneration; the result is the same whether or not checkTaskConnection
-        /// is set or the port has a task connection.
+        /// PortIsConfiguredForGeneration and, when checkTaskConnection is set, is connected with a
+        /// communication task.
         /// </summary>
         internal static bool IsComElementConfigured(IObjectBase comElement, BDASAccessors bdasAccessors, bool checkTaskConnection, bool checkForTRC, bool checkForSL)
         {            
@@ -84,11 +84,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.Comm
                             checkPDUEntries, checkForTRC, checkForSL,
                             IsDataTypeConversionInComLayer(busCfgData), bdasAccessors))
                         {
-                            if (checkTaskConnection && IsConnectedWithTask(comPort, bdasAccessors))
-                            {
-                                return true;
-                            }
-                            else
+                            if (!checkTaskConnection || IsConnectedWithTask(comPort, bdasAccessors))
                             {
                                 return true;
                             }
