@@ -103,7 +103,7 @@ namespace ExpSwCfgFileGenerator.Tests
         {
             var network = new ExampleNetwork();
             TrcElement pdu = network.AddMultiplexedFrame(13);
-            network.AddMultiplexedSignal(pdu, "Shared", Matrix(network, "MuxFrame"), Matrix(network, "MuxDyn1"), Matrix(network, "MuxDyn2"));
+            network.AddMultiplexedSignal(pdu, "Shared", network.Matrix("MuxFrame"), network.Matrix("MuxDyn1"), network.Matrix("MuxDyn2"));
 
             XElement included = IncludedPdu(Generation.Run(network).Descendants(Ds + "CONNECTOR").First(), "MuxFrame");
 
@@ -179,11 +179,6 @@ namespace ExpSwCfgFileGenerator.Tests
         private static XElement Signal(XDocument document, string instanceRef)
         {
             return document.Descendants(Ds + "CONNECTOR").First().Descendants(Ds + "INCLUDED-SIGNAL").Single(s => RefOf(s, "SIGNAL-INSTANCE-REF") == instanceRef);
-        }
-
-        private static TorneTec.Hbc.Data.ModelObject Matrix(ExampleNetwork network, string id)
-        {
-            return (TorneTec.Hbc.Data.ModelObject)network.KMatrixData.Entities.Element.GetEntity(id);
         }
 
         private static void AddGroup(TrcElement pdu, ETrcElementType groupType, params ETrcElementType[] variables)

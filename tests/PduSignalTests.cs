@@ -47,13 +47,13 @@ namespace ExpSwCfgFileGenerator.Tests
             ModelObject body = network.KMatrix.Add("ECU", "Body", "ShortName", "Body");
             ModelObject bodyPort = network.KMatrix.Add("InPort", "Body_Rx");
             network.KMatrix.Link(body, bodyPort);
-            network.KMatrix.Link(Matrix(network, "ChA"), bodyPort);
-            network.KMatrix.Link(bodyPort, Matrix(network, "VehicleSpeedInst"));
+            network.KMatrix.Link(network.Matrix("ChA"), bodyPort);
+            network.KMatrix.Link(bodyPort, network.Matrix("VehicleSpeedInst"));
             ModelObject portB = network.BusCfg.Add("OutPort", "HilTxPortB", "GenerateTRCSignalValueVariables", true);
             network.BusCfg.Link(network.ChannelB, portB);
             network.BusCfg.Link(network.Task, portB);
             ModelObject signalB = network.BusCfg.Add("Signal", "VehicleSpeedB", "ShortName", "VehicleSpeed", "CodedDefaultValue", 7, "CodedInitialValue", 8);
-            network.BusCfg.Refer(signalB, "ECUSignalRef", Matrix(network, "VehicleSpeed"));
+            network.BusCfg.Refer(signalB, "ECUSignalRef", network.Matrix("VehicleSpeed"));
             ModelObject instanceB = network.BusCfg.Add("SignalInstance", "VehicleSpeedInstB");
             network.BusCfg.Link(signalB, instanceB);
             network.BusCfg.Link(portB, instanceB);
@@ -152,11 +152,6 @@ namespace ExpSwCfgFileGenerator.Tests
             {
                 port.Values[flag] = false;
             }
-        }
-
-        private static ModelObject Matrix(ExampleNetwork network, string id)
-        {
-            return (ModelObject)network.KMatrixData.Entities.Element.GetEntity(id);
         }
 
         private static IEnumerable<string> InstancesOf(XElement pdu)

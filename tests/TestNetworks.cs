@@ -8,6 +8,12 @@ namespace ExpSwCfgFileGenerator.Tests
     /// <summary>Additions to the example network that the tests share.</summary>
     internal static class TestNetworks
     {
+        /// <summary>The object of the matrix with the given id.</summary>
+        internal static ModelObject Matrix(this ExampleNetwork network, string id)
+        {
+            return (ModelObject)network.KMatrixData.Entities.Element.GetEntity(id);
+        }
+
         /// <summary>
         /// Adds the sent frame MuxFrame: a Selector signal in the frame itself and a multiplexer with the
         /// static part MuxStatic (16 bits, StaticSig) and the dynamic parts MuxDyn1 (switch code 1, 12 bits,
