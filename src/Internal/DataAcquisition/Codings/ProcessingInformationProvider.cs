@@ -307,12 +307,12 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.Codi
 
                 case EInternalCoding.CODING_SIGNAL_STATUS_1:
                     // Bit-field text table: each text has a mask that selects one flag bit out of
-                    // the lower 4 used bits. 0..16 is the valid range.
-                    scaleConstraintRange = new double[] { 0, 16 };
+                    // the lower 4 used bits. 0..0x0F is the valid range.
+                    scaleConstraintRange = new double[] { 0, 0x000F };
                     InsertScaleConstraints(scaleConstraintRange,
                         SCALECONSTRTYPESCALECONSTRVALIDITY.VALID, scaleConstraints);
 
-                    scaleConstraintRange = new double[] { 17, UInt32.MaxValue };
+                    scaleConstraintRange = new double[] { 0x0010, UInt32.MaxValue };
                     InsertScaleConstraints(scaleConstraintRange,
                         SCALECONSTRTYPESCALECONSTRVALIDITY.NOTVALID, scaleConstraints);
 
