@@ -34,13 +34,14 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal
         }
 
         /// <summary>
-        /// Deserialization restores only LibraryName; GenerateExpSWCfgFile is reset to true and
-        /// CrcAlgorithms to an empty dictionary, whatever was stored.
+        /// Deserialization restores LibraryName and GenerateExpSWCfgFile (true when absent) and sets
+        /// the unsaved id and version again; CrcAlgorithms, which is not saved, starts empty.
         /// </summary>
         public ExpSwCfgFileGeneratorSettings(SerializationInfo info, StreamingContext context) : base(info, context)
         {
+            CreateUnsavableParameters();
             this.libraryName = CreateParameter("LibraryName", info.GetString("LibraryName"));
-            generateExpSWCfgFile = CreateParameter("GenerateExpSWCfgFile", true);
+            generateExpSWCfgFile = CreateParameter("GenerateExpSWCfgFile", GetBoolean(info, "GenerateExpSWCfgFile", true));
             this.m_CrcAlgorithms = CreateParameter("CrcAlgorithms", new Dictionary<int, string>());
         }
 
