@@ -165,7 +165,7 @@ namespace TorneTec.Hbc.Data
     }
 
     /// <summary>Answers every model, entity, data and relation interface of one model.</summary>
-    public class ModelProxy : DispatchProxy
+    internal class ModelProxy : DispatchProxy
     {
         private DataModel model;
         private string entity;
