@@ -1,3 +1,4 @@
+using System.Linq;
 using Example;
 using torneTec.FlexRayMM.FlexRayDataModel.Interfaces;
 using torneTec.FlexRayMM.TrcFileGenerator.Interfaces;
@@ -43,11 +44,8 @@ namespace ExpSwCfgFileGenerator.Tests
         /// <summary>A sent signal in the frame and in each sub-frame, with the sub-frames as its sub-PDU refs.</summary>
         internal static TrcElement AddMultiplexedSignal(this ExampleNetwork network, TrcElement pdu, string signal, ModelObject frame, params ModelObject[] subFrames)
         {
-            var frames = new ModelObject[subFrames.Length + 1];
-            subFrames.CopyTo(frames, 0);
-            frames[subFrames.Length] = frame;
-            TrcElement traceSignal = network.AddSignal(pdu, signal, true, frames);
-            traceSignal.ExternalParameters["subPDURefs"] = System.Array.ConvertAll(subFrames, subFrame => subFrame.Id);
+            TrcElement traceSignal = network.AddSignal(pdu, signal, true, subFrames.Append(frame).ToArray());
+            traceSignal.ExternalParameters["subPDURefs"] = subFrames.Select(subFrame => subFrame.Id).ToArray();
             return traceSignal;
         }
 
