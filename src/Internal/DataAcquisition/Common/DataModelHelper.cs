@@ -72,8 +72,8 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.Comm
             }
 
             // Any exception while walking ports, including IncorrectEntityTypeException for
-            // unsupported element types, is rethrown as ArgumentException and the inner exception
-            // is dropped.
+            // unsupported element types, is rethrown as ArgumentException with the original
+            // exception as its inner exception.
             try
             {
                 foreach (IObjectBase element in lauchingHilElements)
@@ -92,9 +92,9 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.Comm
                     }
                 }
             }
-            catch(Exception)
+            catch(Exception exception)
             {
-                throw new ArgumentException("Wrong element type. No connected hilPort available.");
+                throw new ArgumentException("Wrong element type. No connected hilPort available.", exception);
             }
             return false;            
         }

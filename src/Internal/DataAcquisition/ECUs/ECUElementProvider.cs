@@ -32,9 +32,9 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.ECUs
                 // The controller id is the string form of "controllerRef"; it must match the id
                 // the connector stores, or a duplicate connector is created.
                 string controllerId = ((object)(trcPDU.GetExternalParameter("controllerRef").Value)).ToString();
-                // The channel list can come back null when the PDU has no controller, bus or
-                // channel ancestor; the loop then throws NullReferenceException.
-                System.Collections.Generic.IList<string> channelIds = GetConnectedFlexRayChannelIds(trcPDU);
+                // The channel list comes back null when the PDU has no controller, bus or channel
+                // ancestor; such a PDU is then added to no connector.
+                System.Collections.Generic.IList<string> channelIds = GetConnectedFlexRayChannelIds(trcPDU) ?? new string[0];
                 // A PDU linked to several channels is added once per channel. It can end up in
                 // several connectors of this ECU.
                 foreach (string channelId in channelIds) {
