@@ -1,8 +1,11 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Xml.Linq;
+using System.Xml.Serialization;
 using Example;
 using torneTec.FlexRayMM.AbstractGenerator;
+using torneTec.FlexRayMM.ExpSwCfgFileGenerator.XMLDataLayer;
 using torneTec.FlexRayMM.TrcFileGenerator.Interfaces;
 using Xunit;
 using static ExpSwCfgFileGenerator.Tests.Generation;
@@ -38,6 +41,22 @@ namespace ExpSwCfgFileGenerator.Tests
             Assert.NotEmpty(busSystem.Element(Ds + "PROCESSING-INFORMATION").Element(Ds + "CODINGS").Elements());
             AssertReferencesResolve(document);
             Assert.All(document.Descendants(), element => Assert.Contains(element.Name.Namespace, new[] { Ds, Fr, Cdo }));
+        }
+
+        [Theory]
+        [InlineData(typeof(COMPUMETHODS), "http://www.tornetec.de/commonDataTypeObjects", "COMPU-METHODS")]
+        [InlineData(typeof(PDUTRCUPDATEBITGROUPTX), "http://www.tornetec.de/ExpSWCfgFile/FlexRay", "PDU-TRC-UPDATE-BIT-GROUP-TX")]
+        [InlineData(typeof(SIGNALTRCENTRIESRX), "http://www.tornetec.de/ExpSWCfgFile/FlexRay", "SIGNAL-TRC-ENTRIES-RX")]
+        [InlineData(typeof(VARIATIONTYPE1), "http://www.tornetec.de/ExpSWCfgFile/FlexRay", "VARIATION-TYPE")]
+        [InlineData(typeof(CONNECTORREF), "http://www.tornetec.de/ExpSWCfgFile", "CONNECTOR-REF")]
+        public void XmlClass_AsDocumentRoot_TakesTheSchemaElementName(Type type, string nameSpace, string rootName)
+        {
+            var serializer = new XmlSerializer(type);
+            var written = new StringWriter();
+            serializer.Serialize(written, Activator.CreateInstance(type));
+
+            Assert.Equal(XName.Get(rootName, nameSpace), XDocument.Parse(written.ToString()).Root.Name);
+            Assert.True(serializer.CanDeserialize(new XElement(XName.Get(rootName, nameSpace)).CreateReader()));
         }
 
         [Fact]

@@ -17,7 +17,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.XMLDataLayer
     [GeneratedCodeAttribute("wscf", "0.7.6319.1")]
     [DebuggerStepThroughAttribute()]
     [DesignerCategoryAttribute("code")]
-    [XmlRootAttribute("ADDITIONAL-CONTROLLER-INFORMATION-TYPE", Namespace = "http://www.tornetec.de/ExpSWCfgFile/FlexRay", IsNullable = true, ElementName = "ADDITIONALCONTROLLERINFORMATIONTYPE")]
+    [XmlRootAttribute("ADDITIONAL-CONTROLLER-INFORMATION-TYPE", Namespace = "http://www.tornetec.de/ExpSWCfgFile/FlexRay", IsNullable = true)]
     [XmlTypeAttribute(TypeName = "ADDITIONAL-CONTROLLER-INFORMATION-TYPE", Namespace = "http://www.tornetec.de/ExpSWCfgFile/FlexRay")]
     [TypeConverterAttribute(typeof(ExpandableObjectConverter))]
     public class ADDITIONALCONTROLLERINFORMATIONTYPE : ABSTRACTADDITIONALINFORMATIONTYPE

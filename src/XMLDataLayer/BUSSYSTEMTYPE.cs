@@ -8,7 +8,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.XMLDataLayer {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="BUS-SYSTEM-TYPE", Namespace="http://www.tornetec.de/ExpSWCfgFile")]
-    [System.Xml.Serialization.XmlRootAttribute("BUS-SYSTEM-TYPE", Namespace="http://www.tornetec.de/ExpSWCfgFile", IsNullable=true, ElementName="BUSSYSTEMTYPE")]
+    [System.Xml.Serialization.XmlRootAttribute("BUS-SYSTEM-TYPE", Namespace="http://www.tornetec.de/ExpSWCfgFile", IsNullable=true)]
     [System.ComponentModel.TypeConverterAttribute(typeof(System.ComponentModel.ExpandableObjectConverter))]
     public class BUSSYSTEMTYPE : NAMEDELEMENTTYPE {
         

@@ -7,7 +7,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.XMLDataLayer {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlRootAttribute("CODED-PHYSICAL-PAIR-TYPE", Namespace="http://www.tornetec.de/ExpSWCfgFile/FlexRay", IsNullable=true, ElementName="CODEDPHYSICALPAIRTYPE")]
+    [System.Xml.Serialization.XmlRootAttribute("CODED-PHYSICAL-PAIR-TYPE", Namespace="http://www.tornetec.de/ExpSWCfgFile/FlexRay", IsNullable=true)]
     [System.ComponentModel.TypeConverterAttribute(typeof(System.ComponentModel.ExpandableObjectConverter))]
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="CODED-PHYSICAL-PAIR-TYPE", Namespace="http://www.tornetec.de/ExpSWCfgFile/FlexRay")]
     public class CODEDPHYSICALPAIRTYPE {

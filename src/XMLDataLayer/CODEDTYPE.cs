@@ -84,8 +84,8 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.XMLDataLayer
                 if ((this.bASEDATATYPEField != value))
                 {
                     this.bASEDATATYPEField = value;
-                    this.bASEDATATYPEFieldSpecified = true;
                 }
+                this.bASEDATATYPEFieldSpecified = true;
             }
         }
         
@@ -127,8 +127,8 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.XMLDataLayer
                 if ((this.eNCODINGField != value))
                 {
                     this.eNCODINGField = value;
-                    this.eNCODINGFieldSpecified = true;
                 }
+                this.eNCODINGFieldSpecified = true;
             }
         }
         

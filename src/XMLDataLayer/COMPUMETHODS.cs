@@ -13,7 +13,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.XMLDataLayer
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.tornetec.de/commonDataTypeObjects", TypeName="COMPUMETHODS")]
-    [System.Xml.Serialization.XmlRootAttribute("COMPU-METHODS", Namespace="http://www.tornetec.de/commonDataTypeObjects", IsNullable=false, ElementName="COMPUMETHODS")]
+    [System.Xml.Serialization.XmlRootAttribute("COMPU-METHODS", Namespace="http://www.tornetec.de/commonDataTypeObjects", IsNullable=false)]
     [System.ComponentModel.TypeConverterAttribute(typeof(System.ComponentModel.ExpandableObjectConverter))]
     public class COMPUMETHODS {
         

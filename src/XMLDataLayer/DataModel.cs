@@ -33,7 +33,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.XMLDataLayer
     [GeneratedCodeAttribute("wscf", "0.7.6319.1")]
     [SerializableAttribute()]
     [XmlTypeAttribute(TypeName="PROTOCOL-TYPE", Namespace="http://www.tornetec.de/ExpSWCfgFile/FlexRay")]
-    [XmlRootAttribute("PROTOCOL-TYPE", Namespace="http://www.tornetec.de/ExpSWCfgFile/FlexRay", IsNullable=false,ElementName="PROTOCOLTYPE")]
+    [XmlRootAttribute("PROTOCOL-TYPE", Namespace="http://www.tornetec.de/ExpSWCfgFile/FlexRay", IsNullable=false)]
     public enum PROTOCOLTYPE {
 
         [XmlEnumAttribute("FlexRay")]

@@ -7,7 +7,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.XMLDataLayer
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.ComponentModel.TypeConverterAttribute(typeof(System.ComponentModel.ExpandableObjectConverter))]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.Xml.Serialization.XmlRootAttribute("PDU-TRC-STATUS-GROUP-RX", Namespace="http://www.tornetec.de/ExpSWCfgFile/FlexRay", IsNullable=true, ElementName="PDUTRCSTATUSGROUPRX")]
+    [System.Xml.Serialization.XmlRootAttribute("PDU-TRC-STATUS-GROUP-RX", Namespace="http://www.tornetec.de/ExpSWCfgFile/FlexRay", IsNullable=true)]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wscf", "0.7.6319.1")]
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="PDU-TRC-STATUS-GROUP-RX", Namespace="http://www.tornetec.de/ExpSWCfgFile/FlexRay")]
     public class PDUTRCSTATUSGROUPRX : ABSTRACTTRCENTRYGROUPTYPE

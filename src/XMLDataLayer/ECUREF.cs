@@ -3,7 +3,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.XMLDataLayer {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wscf", "0.7.6319.1")]
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.tornetec.de/ExpSWCfgFile", TypeName="ECUREF")]
-    [System.Xml.Serialization.XmlRootAttribute("ECU-REF", Namespace="http://www.tornetec.de/ExpSWCfgFile", IsNullable=false, ElementName="ECUREF")]
+    [System.Xml.Serialization.XmlRootAttribute("ECU-REF", Namespace="http://www.tornetec.de/ExpSWCfgFile", IsNullable=false)]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.ComponentModel.TypeConverterAttribute(typeof(System.ComponentModel.ExpandableObjectConverter))]
     [System.Diagnostics.DebuggerStepThroughAttribute()]

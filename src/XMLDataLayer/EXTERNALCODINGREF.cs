@@ -11,7 +11,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.XMLDataLayer
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlRootAttribute("EXTERNAL-CODING-REF", Namespace="http://www.tornetec.de/ExpSWCfgFile/FlexRay", IsNullable=false, ElementName="EXTERNALCODINGREF")]
+    [System.Xml.Serialization.XmlRootAttribute("EXTERNAL-CODING-REF", Namespace="http://www.tornetec.de/ExpSWCfgFile/FlexRay", IsNullable=false)]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.tornetec.de/ExpSWCfgFile/FlexRay", TypeName="EXTERNALCODINGREF")]
     [System.ComponentModel.TypeConverterAttribute(typeof(System.ComponentModel.ExpandableObjectConverter))]
     public class EXTERNALCODINGREF {

@@ -8,7 +8,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.XMLDataLayer {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="FILE-INFO-TYPE", Namespace="http://www.tornetec.de/ExpSWCfgFile")]
-    [System.Xml.Serialization.XmlRootAttribute("FILE-INFO-TYPE", Namespace="http://www.tornetec.de/ExpSWCfgFile", IsNullable=true, ElementName="FILEINFOTYPE")]
+    [System.Xml.Serialization.XmlRootAttribute("FILE-INFO-TYPE", Namespace="http://www.tornetec.de/ExpSWCfgFile", IsNullable=true)]
     [System.ComponentModel.TypeConverterAttribute(typeof(System.ComponentModel.ExpandableObjectConverter))]
     public class FILEINFOTYPE {
         

@@ -162,7 +162,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.XMLDataLayer {
     
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute("ADDITIONAL-SIGNAL-INFORMATION-TYPE", Namespace="http://www.tornetec.de/ExpSWCfgFile/FlexRay")]
-    [System.Xml.Serialization.XmlRootAttribute("ADDITIONAL-SIGNAL-INFORMATION-TYPE", Namespace="http://www.tornetec.de/ExpSWCfgFile/FlexRay", IsNullable=true, ElementName="ADDITIONALSIGNALINFORMATIONTYPE")]
+    [System.Xml.Serialization.XmlRootAttribute("ADDITIONAL-SIGNAL-INFORMATION-TYPE", Namespace="http://www.tornetec.de/ExpSWCfgFile/FlexRay", IsNullable=true)]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wscf", "0.7.6319.1")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -224,7 +224,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.XMLDataLayer {
     
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute("ADDITIONAL-PDU-INFORMATION-TYPE", Namespace="http://www.tornetec.de/ExpSWCfgFile/FlexRay")]
-    [System.Xml.Serialization.XmlRootAttribute("ADDITIONAL-PDU-INFORMATION-TYPE", Namespace="http://www.tornetec.de/ExpSWCfgFile/FlexRay", IsNullable=true, ElementName="ADDITIONALPDUINFORMATIONTYPE")]
+    [System.Xml.Serialization.XmlRootAttribute("ADDITIONAL-PDU-INFORMATION-TYPE", Namespace="http://www.tornetec.de/ExpSWCfgFile/FlexRay", IsNullable=true)]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wscf", "0.7.6319.1")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -304,7 +304,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.XMLDataLayer {
     
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute("ABSOLUTELY-SCHEDULED-TIMING-TYPE", Namespace="http://www.tornetec.de/ExpSWCfgFile/FlexRay")]
-    [System.Xml.Serialization.XmlRootAttribute("ABSOLUTELY-SCHEDULED-TIMING-TYPE", Namespace="http://www.tornetec.de/ExpSWCfgFile/FlexRay", IsNullable=true, ElementName="ABSOLUTELYSCHEDULEDTIMINGTYPE")]
+    [System.Xml.Serialization.XmlRootAttribute("ABSOLUTELY-SCHEDULED-TIMING-TYPE", Namespace="http://www.tornetec.de/ExpSWCfgFile/FlexRay", IsNullable=true)]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wscf", "0.7.6319.1")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]

@@ -17,7 +17,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.XMLDataLayer {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="VARIATION-INFO-TYPE", Namespace="http://www.tornetec.de/ExpSWCfgFile/FlexRay")]
-    [System.Xml.Serialization.XmlRootAttribute("VARIATION-INFO-TYPE", Namespace="http://www.tornetec.de/ExpSWCfgFile/FlexRay", IsNullable=true, ElementName="VARIATIONINFOTYPE")]
+    [System.Xml.Serialization.XmlRootAttribute("VARIATION-INFO-TYPE", Namespace="http://www.tornetec.de/ExpSWCfgFile/FlexRay", IsNullable=true)]
     public class VARIATIONINFOTYPE : ABSTRACTVARIATIONINFOTYPE {
         
         private bool cONTAINSCOMMONELEMENTS;
@@ -115,7 +115,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.XMLDataLayer {
     ///</para>
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlRootAttribute("PDU-TRC-ENTRIES-RX", Namespace="http://www.tornetec.de/ExpSWCfgFile/FlexRay", IsNullable=true, ElementName="PDUTRCENTRIESRX")]
+    [System.Xml.Serialization.XmlRootAttribute("PDU-TRC-ENTRIES-RX", Namespace="http://www.tornetec.de/ExpSWCfgFile/FlexRay", IsNullable=true)]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wscf", "0.7.6319.1")]
     [System.ComponentModel.DesignerCategoryAttribute("code")]

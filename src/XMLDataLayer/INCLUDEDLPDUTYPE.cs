@@ -7,7 +7,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.XMLDataLayer {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="INCLUDED-LPDU-TYPE", Namespace="http://www.tornetec.de/ExpSWCfgFile")]
-    [System.Xml.Serialization.XmlRootAttribute("INCLUDED-LPDU-TYPE", Namespace="http://www.tornetec.de/ExpSWCfgFile", IsNullable=true, ElementName="INCLUDEDLPDUTYPE")]
+    [System.Xml.Serialization.XmlRootAttribute("INCLUDED-LPDU-TYPE", Namespace="http://www.tornetec.de/ExpSWCfgFile", IsNullable=true)]
     public class INCLUDEDLPDUTYPE {
         
         /// <remarks/>

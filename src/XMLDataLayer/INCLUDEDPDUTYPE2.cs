@@ -9,7 +9,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.XMLDataLayer {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="INCLUDED-PDU-TYPE", Namespace="http://www.tornetec.de/ExpSWCfgFile/FlexRay")]
-    [System.Xml.Serialization.XmlRootAttribute("INCLUDED-PDU-TYPE", Namespace="http://www.tornetec.de/ExpSWCfgFile/FlexRay", IsNullable=true, ElementName="INCLUDEDPDUTYPE2")]
+    [System.Xml.Serialization.XmlRootAttribute("INCLUDED-PDU-TYPE", Namespace="http://www.tornetec.de/ExpSWCfgFile/FlexRay", IsNullable=true)]
     [System.ComponentModel.TypeConverterAttribute(typeof(System.ComponentModel.ExpandableObjectConverter))]
     public class INCLUDEDPDUTYPE2 : INCLUDEDPDUTYPE {
         

@@ -16,7 +16,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.XMLDataLayer
     [GeneratedCodeAttribute("wscf", "0.7.6319.1")]
     [DebuggerStepThroughAttribute()]
     [DesignerCategoryAttribute("code")]
-    [XmlRootAttribute("MUX-PART-TYPE", Namespace = "http://www.tornetec.de/ExpSWCfgFile", IsNullable = true, ElementName = "MUXPARTTYPE")]
+    [XmlRootAttribute("MUX-PART-TYPE", Namespace = "http://www.tornetec.de/ExpSWCfgFile", IsNullable = true)]
     [XmlTypeAttribute(TypeName = "MUX-PART-TYPE", Namespace = "http://www.tornetec.de/ExpSWCfgFile")]
     public class MUXPARTTYPE : NAMEDELEMENTTYPE
     {

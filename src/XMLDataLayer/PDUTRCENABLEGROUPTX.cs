@@ -16,7 +16,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.XMLDataLayer
     [GeneratedCodeAttribute("wscf", "0.7.6319.1")]
     [DebuggerStepThroughAttribute()]
     [DesignerCategoryAttribute("code")]
-    [XmlRootAttribute("PDU-TRC-ENABLE-GROUP-TX", Namespace = "http://www.tornetec.de/ExpSWCfgFile/FlexRay", IsNullable = true, ElementName = "PDUTRCENABLEGROUPTX")]
+    [XmlRootAttribute("PDU-TRC-ENABLE-GROUP-TX", Namespace = "http://www.tornetec.de/ExpSWCfgFile/FlexRay", IsNullable = true)]
     [XmlTypeAttribute(TypeName = "PDU-TRC-ENABLE-GROUP-TX", Namespace = "http://www.tornetec.de/ExpSWCfgFile/FlexRay")]
     [TypeConverterAttribute(typeof(ExpandableObjectConverter))]
     public class PDUTRCENABLEGROUPTX : ABSTRACTTRCENTRYGROUPTYPE

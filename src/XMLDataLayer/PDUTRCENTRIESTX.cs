@@ -8,7 +8,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.XMLDataLayer {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="PDU-TRC-ENTRIES-TX", Namespace="http://www.tornetec.de/ExpSWCfgFile/FlexRay")]
-    [System.Xml.Serialization.XmlRootAttribute("PDU-TRC-ENTRIES-TX", Namespace="http://www.tornetec.de/ExpSWCfgFile/FlexRay", IsNullable=true, ElementName="PDUTRCENTRIESTX")]
+    [System.Xml.Serialization.XmlRootAttribute("PDU-TRC-ENTRIES-TX", Namespace="http://www.tornetec.de/ExpSWCfgFile/FlexRay", IsNullable=true)]
     [System.ComponentModel.TypeConverterAttribute(typeof(System.ComponentModel.ExpandableObjectConverter))]
     public class PDUTRCENTRIESTX : ABSTRACTTRCENTRIESTYPE {
         

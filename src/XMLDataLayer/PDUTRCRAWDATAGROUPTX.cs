@@ -10,7 +10,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.XMLDataLayer
   [System.Xml.Serialization.XmlTypeAttribute(TypeName = "PDU-TRC-RAW-DATA-GROUP-TX", Namespace = "http://www.tornetec.de/ExpSWCfgFile/FlexRay")]
   [System.Diagnostics.DebuggerStepThroughAttribute()]
   [System.ComponentModel.DesignerCategoryAttribute("code")]
-  [System.Xml.Serialization.XmlRootAttribute("PDU-TRC-RAW-DATA-GROUP-TX", Namespace = "http://www.tornetec.de/ExpSWCfgFile/FlexRay", IsNullable = true, ElementName = "PDUTRCRAWDATAGROUPTX")]
+  [System.Xml.Serialization.XmlRootAttribute("PDU-TRC-RAW-DATA-GROUP-TX", Namespace = "http://www.tornetec.de/ExpSWCfgFile/FlexRay", IsNullable = true)]
   [System.ComponentModel.TypeConverterAttribute(typeof(System.ComponentModel.ExpandableObjectConverter))]
   public class PDUTRCRAWDATAGROUPTX : ABSTRACTTRCENTRYGROUPTYPE
   {

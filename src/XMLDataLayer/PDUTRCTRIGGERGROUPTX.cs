@@ -3,7 +3,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.XMLDataLayer {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wscf", "0.7.6319.1")]
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="PDU-TRC-TRIGGER-GROUP-TX", Namespace="http://www.tornetec.de/ExpSWCfgFile/FlexRay")]
-    [System.Xml.Serialization.XmlRootAttribute("PDU-TRC-TRIGGER-GROUP-TX", Namespace="http://www.tornetec.de/ExpSWCfgFile/FlexRay", IsNullable=true, ElementName="PDUTRCTRIGGERGROUPTX")]
+    [System.Xml.Serialization.XmlRootAttribute("PDU-TRC-TRIGGER-GROUP-TX", Namespace="http://www.tornetec.de/ExpSWCfgFile/FlexRay", IsNullable=true)]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.ComponentModel.TypeConverterAttribute(typeof(System.ComponentModel.ExpandableObjectConverter))]
     [System.Diagnostics.DebuggerStepThroughAttribute()]

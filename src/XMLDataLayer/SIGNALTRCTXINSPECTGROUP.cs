@@ -8,7 +8,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.XMLDataLayer {
 	[System.Diagnostics.DebuggerStepThroughAttribute()]
 	[System.ComponentModel.DesignerCategoryAttribute("code")]
 	[System.Xml.Serialization.XmlTypeAttribute(TypeName="SIGNAL-TRC-TX-INSPECT-GROUP", Namespace="http://www.tornetec.de/ExpSWCfgFile/FlexRay")]
-	[System.Xml.Serialization.XmlRootAttribute("SIGNAL-TRC-TX-INSPECT-GROUP", Namespace="http://www.tornetec.de/ExpSWCfgFile/FlexRay", IsNullable=true, ElementName="SIGNALTRCTXINSPECTGROUP")]
+	[System.Xml.Serialization.XmlRootAttribute("SIGNAL-TRC-TX-INSPECT-GROUP", Namespace="http://www.tornetec.de/ExpSWCfgFile/FlexRay", IsNullable=true)]
 	[System.ComponentModel.TypeConverterAttribute(typeof(System.ComponentModel.ExpandableObjectConverter))]
 	public class SIGNALTRCTXINSPECTGROUP : ABSTRACTTRCENTRYGROUPTYPE {
 		

@@ -239,7 +239,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.XMLDataLayer
     }
 
     [System.Serializable]
-    [System.Xml.Serialization.XmlRootAttribute("EXTENDED-SIGNAL-INFO-TYPE", Namespace="http://www.tornetec.de/ExpSWCfgFile/FlexRay", IsNullable=true, ElementName="EXTENDEDSIGNALINFOTYPE")]
+    [System.Xml.Serialization.XmlRootAttribute("EXTENDED-SIGNAL-INFO-TYPE", Namespace="http://www.tornetec.de/ExpSWCfgFile/FlexRay", IsNullable=true)]
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="EXTENDED-SIGNAL-INFO-TYPE", Namespace="http://www.tornetec.de/ExpSWCfgFile/FlexRay")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wscf", "0.7.6319.1")]
@@ -325,7 +325,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.XMLDataLayer
     }
     
     [System.Serializable]
-    [System.Xml.Serialization.XmlRootAttribute("CONTROLLER-TYPE", Namespace="http://www.tornetec.de/ExpSWCfgFile", IsNullable=true, ElementName="CONTROLLERTYPE")]
+    [System.Xml.Serialization.XmlRootAttribute("CONTROLLER-TYPE", Namespace="http://www.tornetec.de/ExpSWCfgFile", IsNullable=true)]
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="CONTROLLER-TYPE", Namespace="http://www.tornetec.de/ExpSWCfgFile")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wscf", "0.7.6319.1")]
@@ -489,7 +489,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.XMLDataLayer
     }
     
     [System.Serializable]
-    [System.Xml.Serialization.XmlRootAttribute("ADDITIONAL-ECU-INFORMATION-TYPE", Namespace="http://www.tornetec.de/ExpSWCfgFile/FlexRay", IsNullable=true, ElementName="ADDITIONALECUINFORMATIONTYPE")]
+    [System.Xml.Serialization.XmlRootAttribute("ADDITIONAL-ECU-INFORMATION-TYPE", Namespace="http://www.tornetec.de/ExpSWCfgFile/FlexRay", IsNullable=true)]
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="ADDITIONAL-ECU-INFORMATION-TYPE", Namespace="http://www.tornetec.de/ExpSWCfgFile/FlexRay")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wscf", "0.7.6319.1")]

@@ -8,7 +8,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.XMLDataLayer
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(TypeName = "SIGNAL-TRC-ALIVE-COUNTER-GROUP-TX", Namespace="http://www.tornetec.de/ExpSWCfgFile/FlexRay")]
-    [System.Xml.Serialization.XmlRootAttribute("SIGNAL-TRC-ALIVE-COUNTER-GROUP-TX", Namespace = "http://www.tornetec.de/ExpSWCfgFile/FlexRay", IsNullable=true, ElementName="SIGNALTRCALIVECOUNTERGROUPTX")]
+    [System.Xml.Serialization.XmlRootAttribute("SIGNAL-TRC-ALIVE-COUNTER-GROUP-TX", Namespace = "http://www.tornetec.de/ExpSWCfgFile/FlexRay", IsNullable=true)]
     [TypeConverter(typeof(ExpandableObjectConverter))]
     public class SIGNALTRCALIVECOUNTERGROUPTX : ABSTRACTTRCENTRYGROUPTYPE {
 
@@ -78,7 +78,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.XMLDataLayer
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(TypeName = "PDU-TRC-CRC-GROUP-TX", Namespace = "http://www.tornetec.de/ExpSWCfgFile/FlexRay")]
-    [System.Xml.Serialization.XmlRootAttribute("PDU-TRC-CRC-GROUP-TX", Namespace = "http://www.tornetec.de/ExpSWCfgFile/FlexRay", IsNullable = true, ElementName = "PDUTRCCRCGROUPTX")]
+    [System.Xml.Serialization.XmlRootAttribute("PDU-TRC-CRC-GROUP-TX", Namespace = "http://www.tornetec.de/ExpSWCfgFile/FlexRay", IsNullable = true)]
     [TypeConverter(typeof(ExpandableObjectConverter))]
     public class PDUTRCCRCGROUPTX : ABSTRACTTRCENTRYGROUPTYPE {
 
