@@ -44,8 +44,8 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition
         {
             IBusCfgCommunicationControllerData controllerData = this.bdasAccessors.BusCfgCommunicationControllerIfc.Data;
             List<XMLDataLayer.ADDITIONALCONTROLLERINFORMATIONTYPE> resultList = new List<XMLDataLayer.ADDITIONALCONTROLLERINFORMATIONTYPE>();
-            IEnumerable<IObjectBase> commuinicationControllers = ((IAbstractBusEntity)this.busCfgData.Entities.CommunicationController).TopNodes;
-            foreach (IObjectBase item in commuinicationControllers)
+            IEnumerable<IObjectBase> communicationControllers = ((IAbstractBusEntity)this.busCfgData.Entities.CommunicationController).TopNodes;
+            foreach (IObjectBase item in communicationControllers)
             {
                 XMLDataLayer.ADDITIONALCONTROLLERINFORMATIONTYPE xmlData = new XMLDataLayer.ADDITIONALCONTROLLERINFORMATIONTYPE();
                 // A fresh controller provider is created only to obtain its id for the reference.
@@ -256,12 +256,12 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition
         {
             PDU.PDUElementProviderContainer container = new PDU.PDUElementProviderContainer(this.parameterContainer);
             List<XMLDataLayer.PDUTYPE> result = new List<XMLDataLayer.PDUTYPE>();
-            IRelationAccessor frameIfcECuFrameRelation = this.bdasAccessors.BusCfgFrameIfc.Relations.ECUFrameRef;
+            IRelationAccessor frameIfcEcuFrameRelation = this.bdasAccessors.BusCfgFrameIfc.Relations.ECUFrameRef;
             foreach (IObjectBase item in this.GetConfiguredHilFrames())
             {
                 // Only the first ECU frame reference of each configured frame is inserted; a frame
                 // with no reference makes First throw.
-                container.InsertElement(frameIfcECuFrameRelation.Children(item).First());
+                container.InsertElement(frameIfcEcuFrameRelation.Children(item).First());
             }
 
             foreach (IXMLElementProvider item in container.GetElements())

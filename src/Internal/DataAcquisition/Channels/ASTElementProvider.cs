@@ -15,13 +15,13 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.Chan
         private readonly string pduRef;
         private readonly string channelRef;
 
-        public ASTElementProvider(string pduRef, string channelRef, int baseCycle, int cycleRepitition, int slotId) :
+        public ASTElementProvider(string pduRef, string channelRef, int baseCycle, int cycleRepetition, int slotId) :
             base(channelRef)
         {
             this.pduRef = pduRef;
             this.channelRef = channelRef;
             this.baseCycle = baseCycle;
-            cycleRepetition = cycleRepitition;
+            this.cycleRepetition = cycleRepetition;
             this.slotId = slotId;
         }
 

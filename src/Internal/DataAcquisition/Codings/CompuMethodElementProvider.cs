@@ -399,11 +399,11 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.Codi
                 var compuscales = new List<COMPUMETHODCOMPUINTERNALTOPHYSCOMPUSCALE>();
                 var compuscale = new COMPUMETHODCOMPUINTERNALTOPHYSCOMPUSCALE();
                 var rationalCoeffs = new COMPUMETHODCOMPUINTERNALTOPHYSCOMPUSCALECOMPURATIONALCOEFFS();
-                var compuNominator = new COMPUMETHODCOMPUINTERNALTOPHYSCOMPUSCALECOMPURATIONALCOEFFSCOMPUNUMERATOR();
+                var compuNumerator = new COMPUMETHODCOMPUINTERNALTOPHYSCOMPUSCALECOMPURATIONALCOEFFSCOMPUNUMERATOR();
 
                 // Only the numerator is filled; no denominator is written in this rational scale.
-                compuNominator.Items = compuMethodProvider.CompuNumerators.ToArray();
-                rationalCoeffs.COMPUNUMERATOR = compuNominator;
+                compuNumerator.Items = compuMethodProvider.CompuNumerators.ToArray();
+                rationalCoeffs.COMPUNUMERATOR = compuNumerator;
                 compuscale.Item = rationalCoeffs;
                 compuscales.Add(compuscale);
                 compuLinearScale.COMPUSCALES = compuscales;

@@ -534,14 +534,14 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.Codi
         /// <summary>
         /// Provide contiguous boundaries
         /// </summary>
-        /// <param name="getValidSaleConstraints">
+        /// <param name="getValidScaleConstraints">
         /// True to get the valid boundaries, false to get the not valid boundaries.
         /// </param>
         /// <param name="values">The valid values.</param>
         /// <returns>
         /// contiguous boundaries
         /// </returns>
-        private static double[] GetScaleConstraintValues(bool getValidSaleConstraints, IEnumerable<int> values)
+        private static double[] GetScaleConstraintValues(bool getValidScaleConstraints, IEnumerable<int> values)
         {
             List<double> scaleBoundaries = new List<double>();
             List<double> notScaleBoundaries = new List<double>();
@@ -589,7 +589,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.Codi
                 notScaleBoundaries.Add(UInt32.MaxValue);
             }
 
-            if (getValidSaleConstraints)
+            if (getValidScaleConstraints)
             {
                 return scaleBoundaries.ToArray();
             }
@@ -784,7 +784,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.Codi
         }
 
         private static void InsertScaleConstraints(double[] ranges,
-            SCALECONSTRTYPESCALECONSTRVALIDITY validty,
+            SCALECONSTRTYPESCALECONSTRVALIDITY validity,
             ICollection<SCALECONSTRTYPESCALECONSTR> list)
         {
             // Requires at least one complete [lower, upper] pair, that is, an even, non-zero
@@ -797,7 +797,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.Codi
             for (int i = 0; i < ranges.Length; i += 2)
             {
                 SCALECONSTRTYPESCALECONSTR constraint =
-                    CreateClosedScaleConstraint(ranges[i], ranges[i + 1], validty);
+                    CreateClosedScaleConstraint(ranges[i], ranges[i + 1], validity);
 
                 // Skips a constraint that the list already contains according to the type's
                 // equality.
@@ -1019,29 +1019,29 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.Codi
         /// </summary>
         public object GetXMLRepresentation()
         {
-            BUSSYSTEMTYPEPROCESSINGINFORMATION bussytemProcInfo =
+            BUSSYSTEMTYPEPROCESSINGINFORMATION busSystemProcInfo =
                 new BUSSYSTEMTYPEPROCESSINGINFORMATION();
 
             // check if any entries exists
             if (this.externalCodings.Count > 0 || this.internalCodings.Count > 0)
             {
-                bussytemProcInfo.CODINGS = new List<CODINGTYPE>();
+                busSystemProcInfo.CODINGS = new List<CODINGTYPE>();
 
                 foreach (CODINGTYPE codingType in this.externalCodings.Values)
                 {
-                    bussytemProcInfo.CODINGS.Add(codingType);
+                    busSystemProcInfo.CODINGS.Add(codingType);
                 }
 
                 foreach (CODINGTYPE codingType in this.internalCodings.Values)
                 {
-                    bussytemProcInfo.CODINGS.Add(codingType);
+                    busSystemProcInfo.CODINGS.Add(codingType);
                 }
 
                 // External and internal codings are merged and then ordered by short name, which
                 // is the only ordering in the output.
-                bussytemProcInfo.CODINGS.Sort(Compare);
+                busSystemProcInfo.CODINGS.Sort(Compare);
 
-                return bussytemProcInfo;
+                return busSystemProcInfo;
             }
             else
             {

@@ -28,7 +28,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.Comm
             bool checkPDUEntries;            
             bool hasTwoChannels = bdasAccessors.BusCfgChannelIfc.TopNodes.Count() > 1;
 
-            IList<IObjectBase> lauchingHilElements = new List<IObjectBase>();
+            IList<IObjectBase> launchingHilElements = new List<IObjectBase>();
             // An element that is not itself a bus configuration element is resolved by id: with
             // more than one channel both the "A" and "B" suffixed ids are tried, otherwise the
             // plain id; none found means not configured.
@@ -39,28 +39,28 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.Comm
                     string[] channels = { "A", "B" };
                     foreach (string channel in channels)
                     {
-                        CommonHelper.InsertIfNotNull(lauchingHilElements,
+                        CommonHelper.InsertIfNotNull(launchingHilElements,
                             GetElementById(busCfgData, busCfgIdAccessor.GetValue(comElement) + channel));
                     }
                 }
                 else
                 {                    
-                    CommonHelper.InsertIfNotNull(lauchingHilElements,
+                    CommonHelper.InsertIfNotNull(launchingHilElements,
                         GetElementById(busCfgData, busCfgIdAccessor.GetValue(comElement)));
                 }
-                if (lauchingHilElements.Count == 0)
+                if (launchingHilElements.Count == 0)
                 {
                     return false;
                 }
             }
             else
             {
-                lauchingHilElements.Add(comElement);
+                launchingHilElements.Add(comElement);
             }
             
             //Find out signal entries should be checked
-            if (bdasAccessors.BusCfgSignalInstanceIfc.CanHandleEntity(lauchingHilElements.First())
-                || bdasAccessors.BusCfgSignalIfc.CanHandleEntity(lauchingHilElements.First()))
+            if (bdasAccessors.BusCfgSignalInstanceIfc.CanHandleEntity(launchingHilElements.First())
+                || bdasAccessors.BusCfgSignalIfc.CanHandleEntity(launchingHilElements.First()))
             {
                 checkSignalEntries = true;
                 checkPDUEntries = false;
@@ -76,7 +76,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.Comm
             // exception as its inner exception.
             try
             {
-                foreach (IObjectBase element in lauchingHilElements)
+                foreach (IObjectBase element in launchingHilElements)
                 {
                     foreach (IObjectBase comPort in GetHilPortsOfHilElement(element, bdasAccessors))
                     {
