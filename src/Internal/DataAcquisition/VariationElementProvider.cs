@@ -160,9 +160,9 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition
             IList<IObjectBase> resultList = new List<IObjectBase>();
 
             IBusCfgCommunicationControllerRelations controllerIfcRelations = this.bdasAccessors.BusCfgCommunicationControllerIfc.Relations;
-            foreach (IObjectBase ECU in this.bdasAccessors.BusCfgECUIfc.Relations.IsParentOfBusCfgCommunicationController.Children(rootECU))
+            foreach (IObjectBase controller in this.bdasAccessors.BusCfgECUIfc.Relations.IsParentOfBusCfgCommunicationController.Children(rootECU))
             {
-                foreach (IObjectBase channel in controllerIfcRelations.IsChildOfBusCfgChannel.Children(ECU))
+                foreach (IObjectBase channel in controllerIfcRelations.IsChildOfBusCfgChannel.Children(controller))
                 {
                     // A channel reached through several controllers is listed once; List.Contains
                     // makes this quadratic in the channel count.
@@ -249,7 +249,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition
         }
 
         /// <summary>
-        /// Create the XMLDataLayer.PDUTYPE elements for the PDU1 section.
+        /// Create the XMLDataLayer.PDUTYPE elements for the PDUS section.
         /// </summary>
         /// <returns>A list of XMLDataLayer.PDUTYPE.</returns>
         private List<XMLDataLayer.PDUTYPE> GetPDUs()

@@ -50,7 +50,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.Chan
 
     #endregion
 
-    #region IFunctionalElement Members
+    #region IXMLElementProvider Members
 
     public override object GetXMLRepresentation()
     {

@@ -329,9 +329,9 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.Comm
                     kMatrixSubFrameIfc.Data.EntityTypeName.GetValue(ecuSubFrame));
             }
 
-            foreach (IObjectBase signal in kMatrixSubFrameIfc.Relations.IsParentOfKMatrixSignalInstance.Children(ecuSubFrame))
+            foreach (IObjectBase signalInstance in kMatrixSubFrameIfc.Relations.IsParentOfKMatrixSignalInstance.Children(ecuSubFrame))
             {
-                if (IsComElementConfigured(signal, bdasAccessors, true, true, false))
+                if (IsComElementConfigured(signalInstance, bdasAccessors, true, true, false))
                 {
                     return true;
                 }

@@ -117,11 +117,11 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.ECUs
         /// Adds the item only when Contains finds no equal one, so duplicate handling depends on
         /// how IncludedPDUElementProvider defines equality.
         /// </summary>
-        private static void InsertInCollection<T>(ICollection<T> inputPDUs, T trcPDU)
+        private static void InsertInCollection<T>(ICollection<T> collection, T item)
         {
-            if (!inputPDUs.Contains(trcPDU))
+            if (!collection.Contains(item))
             {
-                inputPDUs.Add(trcPDU);
+                collection.Add(item);
             }
         }
 
@@ -236,36 +236,36 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.ECUs
 
             if (this.inputPDUs.Count > 0)
             {
-                var arrayList = new List<ECUPORTTYPE>();
+                var ports = new List<ECUPORTTYPE>();
                 var ecuPortType = new ECUPORTTYPE();
                 // The port id is the connector id, which already ends with the postfix, plus the
                 // suffix and the postfix again, e.g. "..._Connector_1_InPort_1".
                 ecuPortType.ID = Id + "_InPort" + GlobalIdManager.ConfigIdAsPostfix;
                 ecuPortType.INCLUDEDPDUS = GetXMLIncludedPDUs(inputPDUs);
-                arrayList.Add(ecuPortType);
-                result.INPUTS = arrayList;
+                ports.Add(ecuPortType);
+                result.INPUTS = ports;
             }
 
 
             if (this.outputPDUs.Count > 0)
             {
-                var arrayList = new List<ECUPORTTYPE>();
+                var ports = new List<ECUPORTTYPE>();
                 var ecuPortType = new ECUPORTTYPE();
                 ecuPortType.ID = Id + "_OutPort" + GlobalIdManager.ConfigIdAsPostfix;
                 ecuPortType.INCLUDEDPDUS = GetXMLIncludedPDUs(outputPDUs);
-                arrayList.Add(ecuPortType);
-                result.OUTPUTS = arrayList;
+                ports.Add(ecuPortType);
+                result.OUTPUTS = ports;
             }
 
             //Check monitoring pdus
             if (this.monitorPDUs.Count > 0)
             {
-                var arrayList = new List<ECUPORTTYPE>();
+                var ports = new List<ECUPORTTYPE>();
                 var ecuPortType = new ECUPORTTYPE();
                 ecuPortType.ID = Id + "_MonPort" + GlobalIdManager.ConfigIdAsPostfix;
                 ecuPortType.INCLUDEDPDUS = GetXMLIncludedPDUs(monitorPDUs);
-                arrayList.Add(ecuPortType);
-                result.MONITORING = arrayList;                
+                ports.Add(ecuPortType);
+                result.MONITORING = ports;                
             }            
         }
 

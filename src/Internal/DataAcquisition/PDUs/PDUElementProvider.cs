@@ -179,15 +179,15 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.PDUs
 
       // get all pdu multiplexers
       // Note: FrameMultiplexer objects are the pdumultiplexers
-      var allPdus = kMatrixFrameIfc.Relations.IsParentOfKMatrixFrameMultiplexer.Children(ecuFrame);
+      var allPduMultiplexers = kMatrixFrameIfc.Relations.IsParentOfKMatrixFrameMultiplexer.Children(ecuFrame);
 
-      foreach (IObjectBase pdu in allPdus) {
+      foreach (IObjectBase pduMultiplexer in allPduMultiplexers) {
         var currPDUMultiplexer = new MULTIPLEXERTYPE();
 
         // 1. Remove all subpdus if they are not configured
 
         // dynamic
-        IList<IObjectBase> subPDUs = GetSubPDUs(pdu, ESubPDUType.DYNAMIC);
+        IList<IObjectBase> subPDUs = GetSubPDUs(pduMultiplexer, ESubPDUType.DYNAMIC);
         var dynamicPart = new MULTIPLEXERTYPEDYNAMICPART();
         List<MULTIPLEXERTYPEDYNAMICPARTSWITCHEDPDUINSTANCE> switchedPDUInstances = new List<MULTIPLEXERTYPEDYNAMICPARTSWITCHEDPDUINSTANCE>();
         foreach (IObjectBase subPDU in subPDUs) {
@@ -219,7 +219,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.PDUs
 
 
         // static
-        IEnumerable<IObjectBase> staticSubPDUs = GetSubPDUs(pdu, ESubPDUType.STATIC);
+        IEnumerable<IObjectBase> staticSubPDUs = GetSubPDUs(pduMultiplexer, ESubPDUType.STATIC);
 
         if (staticSubPDUs.Count() > 0) {
           // Only the first static sub-PDU is used; any further static sub-PDUs of the same

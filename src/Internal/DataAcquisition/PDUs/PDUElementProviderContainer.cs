@@ -42,16 +42,16 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.PDUs
             // not expanded again, so the recursion stops after one level.
             if (!(bdasAccessors.KMatrixSubFrameIfc.CanHandleEntity(ecuFrame)))
             {
-                foreach (IObjectBase staticPart in bdasAccessors.KMatrixFrameIfc.Relations.IsParentOfKMatrixFrameMultiplexer.Children(
+                foreach (IObjectBase multiplexer in bdasAccessors.KMatrixFrameIfc.Relations.IsParentOfKMatrixFrameMultiplexer.Children(
                     ecuFrame))
                 {
-                    foreach (IObjectBase pdu in kMatrixFrameMultiplexerIfc.Relations.IsParentOfKMatrixSubFrame.Children(staticPart))
+                    foreach (IObjectBase subFrame in kMatrixFrameMultiplexerIfc.Relations.IsParentOfKMatrixSubFrame.Children(multiplexer))
                     {
                         // Only configured sub-frames are inserted; they go into the container
                         // under their own short names.
-                        if (DataModelHelper.IsECUSubPDUConfigured(pdu, bdasAccessors))
+                        if (DataModelHelper.IsECUSubPDUConfigured(subFrame, bdasAccessors))
                         {
-                            InsertElement(pdu);                            
+                            InsertElement(subFrame);                            
                         }                        
                     }
                 }
