@@ -96,12 +96,12 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.Codi
         {
             get
             {
-                var racVal = kMatrixCodingDataIfc.CodedMaxValue.GetValue(ecuCoding);
+                var val = kMatrixCodingDataIfc.CodedMaxValue.GetValue(ecuCoding);
                 // Doubles are formatted here so that the string parsed back later keeps full
                 // precision with a '.' decimal separator. Other value types go through the generic
                 // parameter reader.
-                if (racVal is double)
-                    return DoubleToString((double)racVal);
+                if (val is double)
+                    return DoubleToString((double)val);
                 return CommonDMChecker.GetParameterValue<string,object>(ecuCoding, kMatrixCodingDataIfc.CodedMaxValue);
             }
         }
@@ -123,9 +123,9 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.Codi
         {
             get
             {
-                var racVal = kMatrixCodingDataIfc.CodedMinValue.GetValue(ecuCoding);
-                if (racVal is double)
-                    return DoubleToString((double)racVal);
+                var val = kMatrixCodingDataIfc.CodedMinValue.GetValue(ecuCoding);
+                if (val is double)
+                    return DoubleToString((double)val);
                 return CommonDMChecker.GetParameterValue<string, object>(ecuCoding, kMatrixCodingDataIfc.CodedMinValue);
             }
         }

@@ -654,13 +654,13 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.Codi
                 CodingElementProvider codingProvider = new CodingElementProvider(
                     kMatrixCoding, bdasAccessors);
 
-                CODINGTYPE neoCoding = (CODINGTYPE)codingProvider.GetXMLRepresentation();
+                CODINGTYPE coding = (CODINGTYPE)codingProvider.GetXMLRepresentation();
 
                 // When several signal codings give the same ID, the first one is kept and later
                 // ones are dropped.
-                if (!this.externalCodings.ContainsKey(neoCoding.ID))
+                if (!this.externalCodings.ContainsKey(coding.ID))
                 {
-                    this.externalCodings.Add(neoCoding.ID, neoCoding);
+                    this.externalCodings.Add(coding.ID, coding);
                 }
             }
         }
@@ -942,8 +942,8 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.Codi
         {
             IList<IObjectBase> kSignalList = new List<IObjectBase>();
             IList<IObjectBase> kCodingList = new List<IObjectBase>();
-            IBusCfgSignal busCfgSignal = bdasAccessors.BusCfgSignalIfc;
-            IKMatrixSignal kMatrixSignal = bdasAccessors.KMatrixSignalIfc;
+            IBusCfgSignal busCfgSignalIfc = bdasAccessors.BusCfgSignalIfc;
+            IKMatrixSignal kMatrixSignalIfc = bdasAccessors.KMatrixSignalIfc;
             
             // Collect the K-Matrix signals of all configured bus configuration signals.
             foreach (IObjectBase busCfgSignalTopNode
@@ -958,14 +958,14 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.Codi
 
                 // First() throws InvalidOperationException if a configured signal has no ECU
                 // signal reference.
-                IObjectBase kMatrixSignal1 =
-                    busCfgSignal.Relations.ECUSignalRef.Children(busCfgSignalTopNode).First();
+                IObjectBase kMatrixSignal =
+                    busCfgSignalIfc.Relations.ECUSignalRef.Children(busCfgSignalTopNode).First();
 
                 // The list keeps the first-seen order and drops duplicate signals. Contains is a
                 // linear scan.
-                if (!kSignalList.Contains(kMatrixSignal1))
+                if (!kSignalList.Contains(kMatrixSignal))
                 {
-                    kSignalList.Add(kMatrixSignal1);
+                    kSignalList.Add(kMatrixSignal);
                 }
             }
 
@@ -975,7 +975,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.Codi
                 // First() throws if a K-Matrix signal has no child coding. Signals that share a
                 // coding are listed once.
                 IObjectBase kCoding =
-                    kMatrixSignal.Relations.IsParentOfKMatrixCoding.Children(kSignal).First();
+                    kMatrixSignalIfc.Relations.IsParentOfKMatrixCoding.Children(kSignal).First();
 
                 if (!kCodingList.Contains(kCoding))
                 {
@@ -1054,7 +1054,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.Codi
         #region IProcessingInformationProvider Members
 
         /// <summary>
-        /// See: <see cref="Interfaces.IProcessingInformationProvider.GetInternalCodingId"/>
+        /// See: <see cref="IProcessingInformationProvider.GetInternalCodingId"/>
         /// </summary>
         public string GetInternalCodingId(EInternalCoding codingType)
         {

@@ -21,7 +21,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.Sign
  
         private readonly ITrcElement trcSignal;
 
-        private readonly bool isSended;
+        private readonly bool isSent;
 
         private readonly string ecuCodingRef; 
 
@@ -44,7 +44,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.Sign
                 this.subPduRefs = trcSignal.GetExternalParameter("subPDURefs").Value as String[];
                 // A direct cast: the "isSended" parameter must hold a bool, or construction
                 // throws.
-                this.isSended = (bool)trcSignal.GetExternalParameter("isSended").Value;
+                this.isSent = (bool)trcSignal.GetExternalParameter("isSended").Value;
                 this.ecuCodingRef = trcSignal.GetExternalParameter("ecuCodingRef").Value as String;
                 // A signal counts as alive-counter signal when any descendant is an AC group; this
                 // later selects the 2-bit source-switch coding and the additional counter
@@ -60,8 +60,8 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.Sign
 
         /// <summary>
         /// Resolves the id by walking from the bus configuration signal instance through its ECU
-        /// signal instance to the K-matrix signal instance. It returns the FIBEX id of the K-matrix
-        /// signal whose frame instance has the parent PDU's FIBEX id.
+        /// signal instance to the K-matrix signal and its instances. It returns the FIBEX id of the
+        /// K-matrix signal instance whose frame has the parent PDU's FIBEX id.
         /// </summary>
         private static string GetInternalId(ITrcElement trcSignal, string parentPduId, BDASAccessors bdasAccessors)
         {
@@ -72,24 +72,24 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.Sign
             var busCfgSignalInstanceObject = trcSignal.GetExternalParameter("hilSignalInstance").Value as IObjectBase;
             // First() throws when a relation has no child, so every signal must be linked through
             // the whole chain.
-            var eCUSignalInstanceObject = busCfgSignalInstanceIfc.Relations.ECUSignalInstanceRef.Children(busCfgSignalInstanceObject).First();
-            var kMatrixSignalInstanceObject = kMatrixSignalInstanceIfc.Relations.IsChildOfKMatrixSignal.Children(eCUSignalInstanceObject).First();
+            var ecuSignalInstanceObject = busCfgSignalInstanceIfc.Relations.ECUSignalInstanceRef.Children(busCfgSignalInstanceObject).First();
+            var kMatrixSignalObject = kMatrixSignalInstanceIfc.Relations.IsChildOfKMatrixSignal.Children(ecuSignalInstanceObject).First();
 
-            foreach (var kMatrixSignal in kMatrixSignalIfc.Relations.IsParentOfKMatrixSignalInstance.Children(kMatrixSignalInstanceObject))
+            foreach (var kMatrixSignalInstance in kMatrixSignalIfc.Relations.IsParentOfKMatrixSignalInstance.Children(kMatrixSignalObject))
             {
-                foreach (var kMatrixFrameInstance in kMatrixSignalInstanceIfc.Relations.IsChildOfKMatrixAbstractFrame.Children(kMatrixSignal))
+                foreach (var kMatrixFrame in kMatrixSignalInstanceIfc.Relations.IsChildOfKMatrixAbstractFrame.Children(kMatrixSignalInstance))
                 {
-                    string kMatrixFrameInstanceFibexid = CommonDMChecker.GetParameterValue<string>(kMatrixFrameInstance, fibexIdAccessor);
-                    if (kMatrixFrameInstanceFibexid.Equals(parentPduId))
+                    string kMatrixFrameFibexId = CommonDMChecker.GetParameterValue<string>(kMatrixFrame, fibexIdAccessor);
+                    if (kMatrixFrameFibexId.Equals(parentPduId))
                     {
-                        return CommonDMChecker.GetParameterValue<string>(kMatrixSignal, fibexIdAccessor);
+                        return CommonDMChecker.GetParameterValue<string>(kMatrixSignalInstance, fibexIdAccessor);
                     }
                 }
             }
 
-            // When no frame instance matches the parent PDU, the ECU signal instance's own FIBEX
+            // When no frame matches the parent PDU, the ECU signal instance's own FIBEX
             // id is used.
-            return CommonDMChecker.GetParameterValue<string>(eCUSignalInstanceObject, fibexIdAccessor);
+            return CommonDMChecker.GetParameterValue<string>(ecuSignalInstanceObject, fibexIdAccessor);
         }
 
         /// <summary>
@@ -124,7 +124,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.Sign
         {
             // Received and sent signals map to different entry types with different allowed
             // variables.
-            if (!isSended)
+            if (!isSent)
             {
                 return CreateRxEntries();
             }
@@ -270,10 +270,10 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.Sign
             if (trcChild.TrcElementType.Equals(ETrcElementType.ETACGroup))
             {
                 var acGroup = new SIGNALTRCALIVECOUNTERGROUPTX();
-                foreach (ITrcElement trcInspectChild in trcChild.Children)
+                foreach (ITrcElement trcAcChild in trcChild.Children)
                 {
-                    var trcAcVar = trcInspectChild as IVariable;
-                    switch (trcInspectChild.TrcElementType)
+                    var trcAcVar = trcAcChild as IVariable;
+                    switch (trcAcChild.TrcElementType)
                     {
                         case ETrcElementType.ETRunTimeBehaviour:
                             // Runtime behaviour uses a fixed coding; offset and value use the

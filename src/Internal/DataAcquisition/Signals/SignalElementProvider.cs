@@ -143,19 +143,19 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.Sign
       }
 
       foreach (IObjectBase signalInstance in this.kMatrixSignalIfc.Relations.IsParentOfKMatrixSignalInstance.Children(this.ecuSignal)) {
-        foreach (IObjectBase instance in rel.Children(signalInstance)) {
-          IEnumerable<IObjectBase> connectedChannel = kMatrixAbstractPortIfc.Relations.IsChildOfKMatrixChannel.Children(instance);
+        foreach (IObjectBase port in rel.Children(signalInstance)) {
+          IEnumerable<IObjectBase> portChannels = kMatrixAbstractPortIfc.Relations.IsChildOfKMatrixChannel.Children(port);
           // Channels are matched by ID value, not by reference, because the KMatrix channel
           // objects and the channel passed in come from different model levels. Throws if either
           // ID is null.
-          if (connectedChannel.Any(el => idAcc.GetValue(el).Equals(idAcc.GetValue(channel)))) {
+          if (portChannels.Any(el => idAcc.GetValue(el).Equals(idAcc.GetValue(channel)))) {
             // Each port is expected to belong to exactly one ECU; First() throws if a port has
             // none.
-            var tempECU = shortNameAcc.GetValue(kMatrixAbstractPortIfc.Relations.IsChildOfKMatrixECU.Children(instance).First());
+            var ecuShortName = shortNameAcc.GetValue(kMatrixAbstractPortIfc.Relations.IsChildOfKMatrixECU.Children(port).First());
             // Several signal instances can share one ECU on the same channel; the short name is
             // added only once.
-            if (!connectedECUs.Contains(tempECU)) {
-              connectedECUs.Add(tempECU);
+            if (!connectedECUs.Contains(ecuShortName)) {
+              connectedECUs.Add(ecuShortName);
             }
           }
         }
@@ -287,40 +287,40 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.Sign
       EXTENDEDSIGNALINFOTYPE retVal = new EXTENDEDSIGNALINFOTYPE();
       // Only valid when called with this instance; the cast throws for any other
       // IIdentifiableElement.
-      SignalElementProvider control = (SignalElementProvider)identifiableElement;
+      SignalElementProvider signalProvider = (SignalElementProvider)identifiableElement;
 
       // One CHANNEL-DEPENDENT entry is written per connected channel, even when it only holds the
       // channel reference.
       retVal.CHANNELDEPENDENT = new List<EXTENDEDSIGNALINFOTYPECHANNELDEPENDENT>();
       EXTENDEDSIGNALINFOTYPECHANNELDEPENDENT channelDependent;
-      foreach (var conn in control.ConnectedChannels) {
+      foreach (var channel in signalProvider.ConnectedChannels) {
         channelDependent = new EXTENDEDSIGNALINFOTYPECHANNELDEPENDENT();
 
-        channelDependent.CHANNELREF = new CHANNELREF { IDREF = new ChannelElementProvider(conn, this.parameterContainer).Id };
+        channelDependent.CHANNELREF = new CHANNELREF { IDREF = new ChannelElementProvider(channel, this.parameterContainer).Id };
 
         // The coded value decides whether the pair is written at all; PHYSICAL may still be null
         // inside it.
-        if (control.GetCodedDefaultValue(conn) != null) {
-          channelDependent.DEFAULTVALUE = new CODEDPHYSICALPAIRTYPE { CODED = control.GetCodedDefaultValue(conn), PHYSICAL = control.GetPhysicalDefaultValue(conn) };
+        if (signalProvider.GetCodedDefaultValue(channel) != null) {
+          channelDependent.DEFAULTVALUE = new CODEDPHYSICALPAIRTYPE { CODED = signalProvider.GetCodedDefaultValue(channel), PHYSICAL = signalProvider.GetPhysicalDefaultValue(channel) };
         }
-        if (control.GetCodedInitialValue(conn) != null) {
-          channelDependent.INITIALVALUE = new CODEDPHYSICALPAIRTYPE { CODED = control.GetCodedInitialValue(conn), PHYSICAL = control.GetPhysicalInitialValue(conn) };
+        if (signalProvider.GetCodedInitialValue(channel) != null) {
+          channelDependent.INITIALVALUE = new CODEDPHYSICALPAIRTYPE { CODED = signalProvider.GetCodedInitialValue(channel), PHYSICAL = signalProvider.GetPhysicalInitialValue(channel) };
         }
 
-        if (control.HasSendingECUs(conn)) {
+        if (signalProvider.HasSendingECUs(channel)) {
           // GetSendingECUs always builds a List<string>, so this cast holds; the element is left
           // unset when no sending ECU exists, keeping an empty SENDING-ECUS out of the output.
-          channelDependent.SENDINGECUS = (List<string>)control.GetSendingECUs(conn);
+          channelDependent.SENDINGECUS = (List<string>)signalProvider.GetSendingECUs(channel);
         }
 
-        if (control.HasReceivingECUs(conn)) {
-          channelDependent.RECEIVINGECUS = (List<string>)control.GetReceivingECUs(conn);
+        if (signalProvider.HasReceivingECUs(channel)) {
+          channelDependent.RECEIVINGECUS = (List<string>)signalProvider.GetReceivingECUs(channel);
         }
 
         retVal.CHANNELDEPENDENT.Add(channelDependent);
       }
 
-      retVal.CODINGREF = new CODINGREF { IDREF = control.CodingRefIdExternal };
+      retVal.CODINGREF = new CODINGREF { IDREF = signalProvider.CodingRefIdExternal };
       return retVal;
     }
 
