@@ -116,13 +116,12 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator
                 false)[0]
             ).Title;
                     
-            var fileInfoType = new FILEINFOTYPE
+            return new FILEINFOTYPE
             {
                 GENERATORVERSION    = title + " " + version,
                 LASTCREATED         = DateTime.Now.ToLocalTime(),
                 SCHEMAVERSION       = schemaVersion
             };
-            return fileInfoType;
         }
         private List<BUSSYSTEMTYPE> GetBusSystemsElement()
         {
@@ -135,8 +134,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator
         private BUSSYSTEMTYPE GetBusSystemElement()
         {
             var busSystemProvider = new BusSystemElementProvider(parameterContainer);
-            var busSystem = (BUSSYSTEMTYPE) busSystemProvider.GetXMLRepresentation();
-            return busSystem;
+            return (BUSSYSTEMTYPE) busSystemProvider.GetXMLRepresentation();
         }
 
         /// <summary>
@@ -147,7 +145,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator
         private void WriteDocumentToFile(object document)
         {
             Stream stream = new MemoryStream();
-            var xmlWriter = new XmlSerializer(document.GetType());
+            var serializer = new XmlSerializer(document.GetType());
 
             var nameSpaces  = new XmlSerializerNamespaces();
             #region add namespace
@@ -171,7 +169,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator
             );
             #endregion
 
-            xmlWriter.Serialize(stream, document, nameSpaces);
+            serializer.Serialize(stream, document, nameSpaces);
                             
             // The serializer leaves the stream positioned at its end, so it has to be rewound
             // before reading, or nothing is copied.

@@ -233,8 +233,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.Codi
                 // The bit length was turned into a string and is parsed back here; Items and
                 // ItemsElementName must stay the same length and index-aligned for the choice
                 // serializer.
-                uint[] arr = { CommonHelper.ConvertTo<uint>(this.CodedBitLength) };
-                codedType.Items = arr;
+                codedType.Items = new uint[] { CommonHelper.ConvertTo<uint>(this.CodedBitLength) };
                 codedType.ItemsElementName = new ItemsChoiceType[]{ItemsChoiceType.BITLENGTH};
             }
 
@@ -255,10 +254,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.Codi
                 dataTypeProcessed = dataType;
             }
 
-            PHYSICALTYPEBASEDATATYPE internalDT = 
-                CommonHelper.ParseStringToEnum<PHYSICALTYPEBASEDATATYPE>(dataTypeProcessed);
-
-            return internalDT;
+            return CommonHelper.ParseStringToEnum<PHYSICALTYPEBASEDATATYPE>(dataTypeProcessed);
         }
 
         #endregion

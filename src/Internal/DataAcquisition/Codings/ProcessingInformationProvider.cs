@@ -620,18 +620,17 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.Codi
 
                 foreach (double d in values)
                 {
-                    double j = d;
                     upper = actual;
                     // A step greater than 1 ends the current run at the previous value and starts
                     // a new run at this value. The first element has step 0 and so never splits a
                     // run.
-                    if (j - actual > 1)
+                    if (d - actual > 1)
                     {
-                        lower = j;
+                        lower = d;
                         returningList.Add(upper);
                         returningList.Add(lower);
                     }
-                    actual = j;
+                    actual = d;
                 }
                 // Closes the last open run with the largest value.
                 returningList.Add(values[values.Count - 1]);
@@ -731,9 +730,8 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.Codi
             {
                 // The scales are wrapped only when at least one exists. IDENTICAL methods pass
                 // null and get no internal-to-phys part.
-                COMPUMETHODCOMPUINTERNALTOPHYS temp =
+                compuMethod.COMPUINTERNALTOPHYS =
                     new COMPUMETHODCOMPUINTERNALTOPHYS(compuScales);
-                compuMethod.COMPUINTERNALTOPHYS = temp;
             }
 
             return compuMethod;

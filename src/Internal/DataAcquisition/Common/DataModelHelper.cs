@@ -321,7 +321,6 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.Comm
         internal static Boolean IsECUSubPDUConfigured(IObjectBase ecuSubFrame, BDASAccessors bdasAccessors)
         {
             IKMatrixSubFrame kMatrixSubFrameIfc = bdasAccessors.KMatrixSubFrameIfc;
-            IBusCfgData torneTecNodeData = bdasAccessors.BusCfgData;
           
             if (!kMatrixSubFrameIfc.CanHandleEntity(ecuSubFrame))
             {

@@ -60,14 +60,13 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.ECUs
         {
             // CONTROLLERMODEL uses .Value on the CC type, so a controller without a type throws
             // here rather than writing an empty model.
-            var result = new CONTROLLERTYPE
+            return new CONTROLLERTYPE
                 {
                     SHORTNAME = this.busCfgCommunicationControllerIfc.Data.ShortName.GetValue(this.comController),
                     ID = this.Id,
                     CONTROLLERMODEL =
                         this.busCfgCommunicationControllerIfc.Data.CCType.GetValue(this.comController).Value.ToString()
                 };
-            return result;
         }
     }
 }

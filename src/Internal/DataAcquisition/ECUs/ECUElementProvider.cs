@@ -12,7 +12,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.ECUs
         /// parameter therefore fails before the ArgumentException below can be raised.
         /// </summary>
         public ECUElementProvider(ITrcElement trcECU, ParameterContainer parameterContainer) : 
-                base(((object)(trcECU.GetExternalParameter("ecuId").Value)).ToString(), parameterContainer) {
+                base(trcECU.GetExternalParameter("ecuId").Value.ToString(), parameterContainer) {
             if ((trcECU.TrcElementType.Equals(ETrcElementType.ECU))) {
                 this.trcECU = trcECU;
                 this.connectors = new System.Collections.Generic.List<ConnectorElementProvider>();
@@ -31,7 +31,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.ECUs
             if (trcPDU.TrcElementType.Equals(ETrcElementType.PDU)) {
                 // The controller id is the string form of "controllerRef"; it must match the id
                 // the connector stores, or a duplicate connector is created.
-                string controllerId = ((object)(trcPDU.GetExternalParameter("controllerRef").Value)).ToString();
+                string controllerId = trcPDU.GetExternalParameter("controllerRef").Value.ToString();
                 // The channel list comes back null when the PDU has no controller, bus or channel
                 // ancestor; such a PDU is then added to no connector.
                 System.Collections.Generic.IList<string> channelIds = GetConnectedFlexRayChannelIds(trcPDU) ?? new string[0];

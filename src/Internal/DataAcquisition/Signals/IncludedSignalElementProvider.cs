@@ -307,13 +307,12 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.Sign
 
                 if (increment.HasValue && startValue.HasValue && stopValue.HasValue)
                 {
-                    var returnValue = new ADDITIONALSIGNALINFORMATIONTYPE()
+                    return new ADDITIONALSIGNALINFORMATIONTYPE()
                     {
                         ALIVECOUNTERINCREMENT = increment.ToString(),
                         ALIVECOUNTERSTARTVALUE = startValue.ToString(),
                         ALIVECOUNTERSTOPVALUE = stopValue.ToString()
                     };
-                    return returnValue;
                 }
             }
             return null;
