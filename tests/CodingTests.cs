@@ -11,7 +11,7 @@ using static ExpSwCfgFileGenerator.Tests.Generation;
 
 namespace ExpSwCfgFileGenerator.Tests
 {
-    /// <summary>J8: the codings of the configured signals, the internal codings and the CRC algorithms.</summary>
+    /// <summary>The codings of the configured signals, the internal codings and the CRC algorithms.</summary>
     public class CodingTests
     {
         [Fact]

@@ -8,7 +8,7 @@ using static ExpSwCfgFileGenerator.Tests.Generation;
 
 namespace ExpSwCfgFileGenerator.Tests
 {
-    /// <summary>J4: ECUs, their connectors and ports, included PDUs and signals with their trace entries.</summary>
+    /// <summary>ECUs, their connectors and ports, included PDUs and signals with their trace entries.</summary>
     public class EcuTests
     {
         [Fact]

@@ -12,7 +12,7 @@ using static ExpSwCfgFileGenerator.Tests.Generation;
 
 namespace ExpSwCfgFileGenerator.Tests
 {
-    /// <summary>J1 and J2: the configuration file is written, or generation skips or fails cleanly.</summary>
+    /// <summary>The configuration file is written, or generation skips or fails cleanly.</summary>
     public class FileGenerationTests
     {
         [Fact]

@@ -10,7 +10,7 @@ using static ExpSwCfgFileGenerator.Tests.Generation;
 
 namespace ExpSwCfgFileGenerator.Tests
 {
-    /// <summary>J5 and J6: the PDUs and signals configured for generation.</summary>
+    /// <summary>The PDUs and signals configured for generation.</summary>
     public class PduSignalTests
     {
         [Fact]

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace ExpSwCfgFileGenerator.Tests
 {
-    /// <summary>J9: the generator settings, their defaults, saving and restoring.</summary>
+    /// <summary>The generator settings, their defaults, saving and restoring.</summary>
     public class SettingsTests
     {
         [Fact]

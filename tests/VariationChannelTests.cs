@@ -7,7 +7,7 @@ using static ExpSwCfgFileGenerator.Tests.Generation;
 
 namespace ExpSwCfgFileGenerator.Tests
 {
-    /// <summary>J3 and J7: the variation, the channels with their timings, and the controllers.</summary>
+    /// <summary>The variation, the channels with their timings, and the controllers.</summary>
     public class VariationChannelTests
     {
         [Fact]
