@@ -85,11 +85,11 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition
         /// <returns> the variations list.</returns>
         private XMLDataLayer.BUSSYSTEMTYPEVARIATIONS GetVariations()
         {
-            var varGenerator = new VariationElementProvider(this.parameterContainer);
+            var variationProvider = new VariationElementProvider(this.parameterContainer);
             var variations = new XMLDataLayer.BUSSYSTEMTYPEVARIATIONS();
             // The cast requires the variation provider to return VARIATIONTYPE1; any other type
             // throws InvalidCastException.
-            XMLDataLayer.VARIATIONTYPE1 variation = (XMLDataLayer.VARIATIONTYPE1)varGenerator.GetXMLRepresentation();
+            XMLDataLayer.VARIATIONTYPE1 variation = (XMLDataLayer.VARIATIONTYPE1)variationProvider.GetXMLRepresentation();
             // Exactly one variation is always written.
             variations.VARIATION = new List<XMLDataLayer.VARIATIONTYPE> { variation };
 

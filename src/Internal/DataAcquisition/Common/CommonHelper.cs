@@ -47,7 +47,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.Comm
         internal static T ConvertTo<T>(this object value) {
             // Conversion uses en-US formatting, so "1.5" parses as one and a half whatever the
             // machine culture.
-            System.IFormatProvider converter = System.Globalization.CultureInfo.GetCultureInfo("en-US");
+            System.IFormatProvider formatProvider = System.Globalization.CultureInfo.GetCultureInfo("en-US");
             System.Type conversionType = typeof(T);
             // For a Nullable<T> target, null gives null and other values convert to the underlying
             // type. For a non-nullable value type, null makes ChangeType throw.
@@ -59,7 +59,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.Comm
                 System.ComponentModel.NullableConverter nullableConverter = new System.ComponentModel.NullableConverter(conversionType);
                 conversionType = nullableConverter.UnderlyingType;
             }
-            return ((T)(System.Convert.ChangeType(value, conversionType, converter)));
+            return ((T)(System.Convert.ChangeType(value, conversionType, formatProvider)));
         }
 
         internal static void InsertIfNotNull<T>(this System.Collections.Generic.ICollection<T> collection, T valueToInsert) where T : class {

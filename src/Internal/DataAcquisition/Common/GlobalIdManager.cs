@@ -34,13 +34,11 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.Comm
         internal string GetUniqueId(string startValue)
         {
             string result = startValue;
-            string loopNumber;
-            int iterator = 0;
+            int counter = 0;
             while (this.usedIds.ContainsKey(result) || (this.busCfgData.Entities.Element.ContainsEntity(result) || this.kmatrixData.Entities.Element.ContainsEntity(result)))
             {                
-                loopNumber = iterator.ToString();
-                result = startValue + "_" + loopNumber;
-                ++iterator;
+                result = startValue + "_" + counter.ToString();
+                ++counter;
             }
             this.usedIds.Add(result, result);
 

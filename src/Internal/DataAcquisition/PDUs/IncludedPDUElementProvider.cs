@@ -533,18 +533,18 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.PDUs
             IDictionary<string, IList<IncludedSignalElementProvider>> includedSubPDUMappings =
                 new Dictionary<string, IList<IncludedSignalElementProvider>>();
 
-            var signalParents = trcPDU.GetDescendants(ETrcElementType.SIGNAL_INSTANCE);
+            var trcSignals = trcPDU.GetDescendants(ETrcElementType.SIGNAL_INSTANCE);
 
-            foreach (var signalParent in signalParents) {
-                string trcSignalPduRef = signalParent.GetExternalParameter("pduRef").Value as string;
-                string[] trcSubPduRefs = signalParent.GetExternalParameter("subPDURefs").Value as string[];
+            foreach (var trcSignal in trcSignals) {
+                string trcSignalPduRef = trcSignal.GetExternalParameter("pduRef").Value as string;
+                string[] trcSubPduRefs = trcSignal.GetExternalParameter("subPDURefs").Value as string[];
 
                 // A signal whose pduRef equals this unit's own reference belongs directly to it.
                 // Any other signal counts only if it lists sub-unit references; a signal that
                 // matches neither is dropped without error.
                 if (trcSignalPduRef.Equals(PDURefInternal)) {
                     // PDU Signal
-                    var includedSignal = new IncludedSignalElementProvider(signalParent, PDURefInternal, parameterContainer);
+                    var includedSignal = new IncludedSignalElementProvider(trcSignal, PDURefInternal, parameterContainer);
                     includedSignals.Add(includedSignal);
                 }
                 else if (CommonHelper.CollectionIsNotNullOrEmpty(trcSubPduRefs)) {
@@ -553,7 +553,7 @@ namespace torneTec.FlexRayMM.ExpSwCfgFileGenerator.Internal.DataAcquisition.PDUs
                         // One signal instance can be listed under several sub-units. It gets a
                         // separate provider per sub-unit reference, so two references give two
                         // providers built from the same signal.
-                        var includedSignal = new IncludedSignalElementProvider(signalParent, trcSubPduRef, parameterContainer);
+                        var includedSignal = new IncludedSignalElementProvider(trcSignal, trcSubPduRef, parameterContainer);
 
                         // Signals are grouped by sub-unit reference so that each distinct
                         // reference produces exactly one sub-unit. Two signals naming "A" and one
